@@ -99,6 +99,12 @@ namespace P05LorbedexCom1
         /// </summary>
         /// <remarks>オーバーラン、フレーミング、パリテイエラーの場合</remarks>
         public const int RESULT8_RECERR2 = 8;
+        // CComThread が使う名前(上の結果コードの別名、SENSOR_DATA はこのクラスでは発生しない)
+        public const int RESULT_SUCCESS = RESULT1_RECEND, RESULT_ILLEGAL_CMD = RESULT2_NAK, RESULT_NO_RESPONSE = RESULT3_EOT,
+            RESULT_CHECK_ERR = RESULT4_BCCERR, RESULT_CMD_ERR = RESULT5_TEXTERR, RESULT_EOT_DATA = RESULT6_SENDERR,
+            RESULT_TIME_OUT = RESULT7_RECERR1, RESULT_SENSOR_DATA = 20;
+        // RecId の値 BASICREAD:StrId 全体を照合する EXTPROTOCOL:StrId の下位2文字を照合する
+        public const int RECID_BASICREAD = 0, RECID_EXTPROTOCOL = 2;
 
         private const int WORKBUFFER_SIZE = 4000;
 

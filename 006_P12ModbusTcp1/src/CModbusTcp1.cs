@@ -141,6 +141,11 @@ namespace P12ModbusTcp1
         /// </summary>
         public const int RESULT13_EXCEPTION_CODE_OTHER = 13;
 
+        // CComThread が使う名前(上の結果コードの別名、WRITE_RANGE_ERR はこのクラスでは発生しない)
+        public const int RESULT_CH_NUM_ERR = RESULT5_TEXTERR, RESULT_EOT_DATA = RESULT6_SENDERR, RESULT_TIME_OUT = RESULT7_RECERR,
+            RESULT_SYSTEM_LOAD_ERR = RESULT9_EXCEPTION_CODE1, RESULT_ITEM_NUM_ERR = RESULT10_EXCEPTION_CODE2,
+            RESULT_PARAMETER_ERR = RESULT11_EXCEPTION_CODE3, RESULT_DEVICE_ERR = RESULT12_EXCEPTION_CODE4, RESULT_WRITE_RANGE_ERR = 20;
+
         /// <summary>
         /// Each property takes this lock on its own, so a full exchange made of many property calls
         /// is not atomic as a whole.
