@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using ReportCreateExe;
 
 namespace N01Report
 {
@@ -112,8 +111,6 @@ namespace N01Report
             FileImage.Add("</head>");
 
             FileImage.Add("<style type=\"text/css\">TD{font-size: small;empty-cells: show;}</style>");
-
-            FileImage = new List<string>();
 
             //	バックアップデータでHTMLを保存している為自動化を対応
             var uriBitmap = new Uri(bitmapFilePathAndName);

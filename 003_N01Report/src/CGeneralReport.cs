@@ -84,13 +84,18 @@ namespace N01Report
 
         /// <summary>
         /// Items 0 and 1 get the first and last record values. Items 2-5 get min, max, max slope
-        /// and average slope. Needs at least one record with NWS_CH_MAX values.
+        /// and average slope. Needs records with NWS_CH_MAX values; without any record it returns
+        /// false and leaves the items as they were.
         /// </summary>
         private bool UpdateStatistic()
         {
             bool isResult = true;
 
             List<CLogData.CRecord> recordList = NwsReport.LogData.RecordList;
+            if (recordList.Count == 0)
+            {
+                return false;
+            }
 
             CNwsReport.CItemGroup reportItemGroup = NwsReport.GeneralFileXml.ItemGroupList.MeasureResultGE[0];
             for (int indexCh = 0; indexCh < CNwsReport.NWS_CH_MAX; indexCh++)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml;
-using ReportCreateExe;
 
 namespace N01Report
 {
@@ -33,6 +32,16 @@ namespace N01Report
 		#endregion
 
 		#region sub class
+
+		/// <summary>
+		/// Tab order of the item dialog (FormGeneralItem).
+		/// </summary>
+		public enum ItemPageList { INFORMATION, GA, GB, GC, GD, GE }
+
+		/// <summary>
+		/// Item order of the report format combo box.
+		/// </summary>
+		public enum ReportFormat { STANDARD, CUSTOM }
 
 		/// <summary>
 		/// Slot indexes into ItemArray of the only group in MeasureInformationGA. Each value must

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml;
 
-using CText2 = CLanguage.CText;
-
 namespace N01Report
 {
     public class CItemTool
@@ -446,7 +444,7 @@ namespace N01Report
                         // Values are comma-separated, as joined in WriteXmlItemGroup. Numeric
                         // items take 0 for any entry that fails to parse.
                         strArray = element3.InnerText.Split(',');
-                        for (int i = 0; i < itemArray.Length; i++)
+                        for (int i = 0; i < item.DataList.Count; i++)
                         {
                             if (i < strArray.Length)
                             {

@@ -214,6 +214,7 @@ namespace N01Report
                     sr.Close();
                 }
                 sr = null;
+                rc = false;
             }
 
             if (sr != null)

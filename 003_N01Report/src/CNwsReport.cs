@@ -172,8 +172,8 @@ namespace N01Report
 
         /// <summary>
         /// Replaces the log data with a fresh load before the report is built. The measured time is
-        /// taken from the last record. The return value reflects only the log load, not the report
-        /// update.
+        /// taken from the last record, or is the present time when there is none. The return value
+        /// reflects only the log load, not the report update.
         /// </summary>
         public bool UpdateReport(string logFilePath, List<List<double>> resultDataListList)
         {
@@ -184,10 +184,6 @@ namespace N01Report
             if (0 < this.LogData.RecordList.Count)
             {
                 measuredDateTime = this.LogData.RecordList[this.LogData.RecordList.Count - 1].Time;
-            }
-            else if(this.LogData.RecordList != null)
-            {
-                measuredDateTime = this.LogData.RecordList[0].Time;
             }
             else
             {

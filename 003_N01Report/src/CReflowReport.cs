@@ -193,7 +193,7 @@ namespace N01Report
 
                     // The elapsed time is the record count times the sampling period. For example,
                     // 40 records at 0.5 gives 20.0.
-                    passedTime[i] = decimal.Multiply(profileArray[i].PassedRecordCount, NwsReport.NwsSamplingTime);
+                    passedTime[i] = decimal.Multiply(profileArray[i].PassedRecordCount, (decimal)NwsReport.NwsSamplingTime);
                     reportData.DataList[i] = passedTime[i].ToString();
                     // When the upper limit is below the lower limit, the check is disabled. The
                     // value is still shown, but no judgement is written.
@@ -229,7 +229,7 @@ namespace N01Report
 
             for (int i = 0; i < recordList.Count; i++)
             {
-                var dataCurrent = recordList[i].DataArray[indexChannel];
+                var dataCurrent = (decimal)recordList[i].DataArray[indexChannel];
                 var trend = GetTrend(indexChannel, indexRecordLast, i);
 
                 if (!isStarted)
@@ -278,7 +278,7 @@ namespace N01Report
                 {
                     CheckProfileDownCalculate(profileArray, i);
 
-                    passedTime[i] = decimal.Multiply(profileArray[i].PassedRecordCount, NwsReport.NwsSamplingTime);
+                    passedTime[i] = decimal.Multiply(profileArray[i].PassedRecordCount, (decimal)NwsReport.NwsSamplingTime);
                     reportData.DataList[i] = passedTime[i].ToString();
                     if (profileArray[i].UpperValue >= profileArray[i].LowerValue)
                     {
@@ -309,13 +309,13 @@ namespace N01Report
         {
             var recordList = NwsReport.LogData.RecordList;
             int indexRecordLast = 0;
-            decimal dataMaximum = recordList[0].DataArray[indexChannel];
+            decimal dataMaximum = (decimal)recordList[0].DataArray[indexChannel];
             bool isStarted;
 
             for (int i = 0; i < recordList.Count; i++)
             {
                 var dataMaximumLast = dataMaximum;
-                dataMaximum = Math.Max(dataMaximum, recordList[i].DataArray[indexChannel]);
+                dataMaximum = Math.Max(dataMaximum, (decimal)recordList[i].DataArray[indexChannel]);
                 if (dataMaximumLast < dataMaximum)
                 {
                     indexRecordLast = i;
@@ -325,7 +325,7 @@ namespace N01Report
             isStarted = false;
             for (int i = 0; i < recordList.Count; i++)
             {
-                var dataCurrent = recordList[i].DataArray[indexChannel];
+                var dataCurrent = (decimal)recordList[i].DataArray[indexChannel];
                 var trend = GetTrend(indexChannel, indexRecordLast, i);
 
                 if (!isStarted)
@@ -372,10 +372,10 @@ namespace N01Report
 
             for (int i = 0; i < 6; i++)
             {
-                maximum[i] = recordList[0].DataArray[i];
+                maximum[i] = (decimal)recordList[0].DataArray[i];
                 for (int j = 1; j < recordList.Count; j++)
                 {
-                    maximum[i] = Math.Max(maximum[i], recordList[j].DataArray[i]);
+                    maximum[i] = Math.Max(maximum[i], (decimal)recordList[j].DataArray[i]);
                 }
 
                 reportData.DataList[i] = maximum[i].ToString();
@@ -468,7 +468,7 @@ namespace N01Report
 
         bool CheckProfileSlopeAverage(CNwsReport.CItem reportData, CProfile[] profileArray)
         {
-            decimal samplingTime = NwsReport.NwsSamplingTime;
+            decimal samplingTime = (decimal)NwsReport.NwsSamplingTime;
 
             // A zero sampling period would make the index division fail. The method returns before
             // touching the report, so that item keeps its previous values.
@@ -505,7 +505,7 @@ namespace N01Report
                 // avoids dividing by a zero time span.
                 if (startIndex < endIndex)
                 {
-                    decimal deltaTemperature = decimal.Subtract(recordList[endIndex].DataArray[i], recordList[startIndex].DataArray[i]);
+                    decimal deltaTemperature = decimal.Subtract((decimal)recordList[endIndex].DataArray[i], (decimal)recordList[startIndex].DataArray[i]);
                     decimal deltaTime = decimal.Subtract(decimal.Multiply(endIndex, samplingTime), decimal.Multiply(startIndex, samplingTime));
                     // The slope is temperature change over elapsed time, stored as a magnitude so
                     // that cooling windows compare against positive limits. For example, a rise of
@@ -538,7 +538,7 @@ namespace N01Report
 
         bool CheckProfileSlopeMaximum(CNwsReport.CItem reportData, CProfile[] profileArray)
         {
-            decimal samplingTime = NwsReport.NwsSamplingTime;
+            decimal samplingTime = (decimal)NwsReport.NwsSamplingTime;
 
             if (samplingTime == 0)
             {
@@ -573,8 +573,8 @@ namespace N01Report
                     if (j + 1 <= endIndex)
                     {
                         decimal deltaTemperature;
-                        decimal temperatureCurrent = recordList[j].DataArray[i];
-                        decimal temperatureNext = recordList[j + 1].DataArray[i];
+                        decimal temperatureCurrent = (decimal)recordList[j].DataArray[i];
+                        decimal temperatureNext = (decimal)recordList[j + 1].DataArray[i];
                         if (temperatureCurrent < temperatureNext)
                         {
                             deltaTemperature = decimal.Subtract(temperatureNext, temperatureCurrent);
@@ -623,8 +623,8 @@ namespace N01Report
             }
 
             var recordList = NwsReport.LogData.RecordList;
-            decimal dataLast = recordList[indexRecordLast].DataArray[indexChannel];
-            decimal dataCurrent = recordList[indexRecordCurrent].DataArray[indexChannel];
+            decimal dataLast = (decimal)recordList[indexRecordLast].DataArray[indexChannel];
+            decimal dataCurrent = (decimal)recordList[indexRecordCurrent].DataArray[indexChannel];
 
             if (dataLast < dataCurrent)
             {

@@ -1,4 +1,4 @@
-using CText2;
+using static N01Report.CText2;
 using System;
 using System.IO;
 using System.Windows.Forms;

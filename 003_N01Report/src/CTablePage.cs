@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using CBrilevioReport;
+using static N01Report.CNwsReport;
 
 namespace N01Report
 {
