@@ -94,7 +94,7 @@ namespace P20VcFileIo1
 			if (ct.StrId == null) ct.StrId = new string[m_ListCntItem.Count];
 			if (ct.ValId == null) ct.ValId = new UInt16[m_ListCntItem.Count];
 			if (ct.Default == null) ct.Default = new string[m_ListCntItem.Count];
-			if (ct.DispItemNum == null) ct.DispItemNum = new int[m_ListCntItem.Count];
+			if (ct.DispItemNum == null) ct.DispItemNum = Enumerable.Repeat(-1, m_ListCntItem.Count).ToArray();	// -1: not on a page
 			if (ct.DataLength == null) ct.DataLength = new int[m_ListCntItem.Count];
 			if (ct.DecimalPoint == null) ct.DecimalPoint = new int[m_ListCntItem.Count];
 			if (ct.IsEnable == null) ct.IsEnable = new bool[m_ListCntItem.Count];
