@@ -49,6 +49,11 @@ namespace CALNEDOR
         public const int REFERENCE_POSITION_MODE3_AUTO = 2;
 
         /// <summary>
+        /// ReferencePositionModeType (REFERENCE_POSITION_MODE*)
+        /// </summary>
+        public enum ReferencePositionModeType { RISING_CONDITION_MODE = REFERENCE_POSITION_MODE1_RISING_CONDITION, MOVE_POSITION_MODE = REFERENCE_POSITION_MODE2_MOVE_POSITION, AUTO_MODE = REFERENCE_POSITION_MODE3_AUTO }
+
+        /// <summary>
         /// IsNwsLessSimulation (Simulationのときnws未設定でもよい)
         /// </summary>
         public bool IsNwsLessSimulation { get; set; }
@@ -229,7 +234,7 @@ namespace CALNEDOR
             this.DataFolderPath = Application.StartupPath;
             this.DataFileName = "Log";
             this.IsMaintenanceMode = false;
-            this.ReportMode = CNwsReport.ENUM_REPORT_MODE.MODE1_LOGFILE;
+            this.ReportMode = CNwsReport.ENUM_REPORT_MODE.MODE1_REFLOW;
             this.IsDirectionRight = true;
             // Built by string concatenation with a backslash, so this default path is
             // Windows-style.

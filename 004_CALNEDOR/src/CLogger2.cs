@@ -52,6 +52,11 @@ namespace CALNEDOR {
 
 		public const int STATUS6_REFERENCE_SETTING = 6;
 
+		public static class ENUM_ACQUIRE_STATUS {
+			public const int INITIAL = STATUS0_IDLE, MONITORING = STATUS1_MONITOR, LOGGING = STATUS2_LOGGING, STOP = 3;
+			public const int SAVING = STATUS4_RECOVER, VIEWING = STATUS5_RESULT, SETTING = STATUS6_REFERENCE_SETTING;
+		}
+
 		private FormMainFrame ViewMainFrame;
 
 		private System.Windows.Forms.Timer Timer1;

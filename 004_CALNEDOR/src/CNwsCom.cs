@@ -379,7 +379,7 @@ namespace CALNEDOR
 
 			//データ形式	
 			comOneModbus.ReadCom(REGISTER0022_DECIMAL_POINT, out data, deviceAddress, NWS_CH_MAX);
-			if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+			if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 			{
 				for (int i = 0; i < NWS_CH_MAX; i++)
 				{
@@ -399,7 +399,7 @@ namespace CALNEDOR
 				// This reuses the array from the previous read and writes only element 0, so it
 				// depends on that read having succeeded.
 				comOneModbus.ReadCom(REGISTER0118_SAMPLING_TIME, out data[0], deviceAddress);
-				if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+				if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 				{
 					MRA0118_SamplingTime = data[0];
 				}
@@ -413,7 +413,7 @@ namespace CALNEDOR
 			if (is_modbus_success)
 			{
 				comOneModbus.ReadCom(REGISTER0153_SAMPLING_TIME_UNIT, out data[0], deviceAddress);
-				if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+				if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 				{
 					MRA0153_SamplingTimeUnit = data[0];
 				}
@@ -481,7 +481,7 @@ namespace CALNEDOR
 				case 0:
 					//センサエラー
 					comOneModbus.ReadCom(REGISTER0008_SENSOR, out data, deviceAddress, NWS_CH_MAX);
-					if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+					if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 					{
 						// This replaces the array reference instead of copying values into it, so
 						// earlier references held by callers keep the old values.
@@ -496,7 +496,7 @@ namespace CALNEDOR
 				case 1:
 					//バッテリ
 					comOneModbus.ReadCom(REGISTER0010_BATTERY, out data[0], deviceAddress);
-					if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+					if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 					{
 						MRA0010_Battery = data[0];
 					}
@@ -509,7 +509,7 @@ namespace CALNEDOR
 				case 2:
 					//無線品質
 					comOneModbus.ReadCom(REGISTER0018_WIRELESS, out data[0], deviceAddress);
-					if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+					if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 					{
 						MRA0018_Wireless = data[0];
 					}
@@ -522,7 +522,7 @@ namespace CALNEDOR
 				case 3:
 					//エラーコード
 					comOneModbus.ReadCom(REGISTER0020_ERROR_CODE, out data[0], deviceAddress);
-					if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+					if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 					{
 						MRA0020_ErrorCode = data[0];
 					}
@@ -555,7 +555,7 @@ namespace CALNEDOR
 			// WriteCom's return value and ComResult are checked separately; the write counts as
 			// successful only if both show success.
 			if ((is_modbus_success)
-				&& (comOneModbus.ComResult != EC_MODBUS_RESULT.TRANSACTION_SUCCESS))
+				&& (comOneModbus.ComResult != CComOneModbus.ENUM_COM_RESULT.NO_ERROR))
 			{
 				is_modbus_success = false;
 			}
@@ -584,7 +584,7 @@ namespace CALNEDOR
 			//レジスタ
 			ushort[] data;
 			comOneModbus.ReadCom(REGISTER0000_PV, out data, deviceAddress, NWS_CH_MAX);
-			if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+			if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 			{
 				for (int i = 0; i < NWS_CH_MAX; i++)
 				{
@@ -718,7 +718,7 @@ namespace CALNEDOR
 
 			//補間ロギング番号を指定
 			comOneModbus.WriteCom(REGISTER02FE_LOGGING_READ_NUMBER, (ushort)number, deviceAddress);
-			if (comOneModbus.ComResult != EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+			if (comOneModbus.ComResult != CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 			{
 				is_modbus_success = false;
 			}
@@ -741,7 +741,7 @@ namespace CALNEDOR
 				{
 					//データ番号読込（データ番号だけを読み出す）
 					comOneModbus.ReadCom(REGISTER008A_LOGGING_CURRENT_NUMBER, out data[0], deviceAddress);
-					if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+					if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 					{
 						// The device reports the requested number once the data for it is ready in
 						// the logging data registers; until then the loop keeps polling.
@@ -753,7 +753,7 @@ namespace CALNEDOR
 							// entry gets its expected time.
 							TimeSpan span = GetTotalTime(number);
 							MRA0090_LoggingData[number].Time = LoggingStartTime + span;
-							if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+							if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 							{
 								MRA0090_LoggingData[number].IsValid = true;
 								for (int i = 0; i < NWS_CH_MAX; i++)
@@ -805,7 +805,7 @@ namespace CALNEDOR
 
 			ushort result;
 			comOneModbus.ReadCom(REGISTER008A_LOGGING_CURRENT_NUMBER, out result, deviceAddress);
-			if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+			if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 			//保存しているロギングデータ番号を読込できた
 			{
 				// The number is compared for inequality, not for being larger, so a number that
@@ -853,7 +853,7 @@ namespace CALNEDOR
 			if (is_modbus_success)
 			{
 				comOneModbus.ReadCom(REGISTER0084_LOGGING_DATA_COUNT, out result, deviceAddress);
-				if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+				if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 				{
 					MRA0084_LoggingDataCount = result;
 				}
@@ -874,7 +874,7 @@ namespace CALNEDOR
 			bool is_modbus_success;
 			ushort[] data;
 			comOneModbus.ReadCom(REGISTER0090_LOGGING_DATA, out data, deviceAddress, NWS_CH_MAX);
-			if (comOneModbus.ComResult == EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+			if (comOneModbus.ComResult == CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 			{
 				//計測開始時刻取得
 				if (IsGetFirstLoggingData == false)
@@ -967,7 +967,7 @@ namespace CALNEDOR
 			{
 				return false;
 			}
-			if (comOneModbus.ComResult != EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+			if (comOneModbus.ComResult != CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 			{
 				return false;
 			}
@@ -1011,7 +1011,7 @@ namespace CALNEDOR
 				}
 				ushort result;
 				comOneModbus.ReadCom(REGISTER0021_SENSOR_READY, out result, deviceAddress);
-				if (comOneModbus.ComResult != EC_MODBUS_RESULT.TRANSACTION_SUCCESS)
+				if (comOneModbus.ComResult != CComOneModbus.ENUM_COM_RESULT.NO_ERROR)
 				//READ失敗
 				{
 					is_modbus_success = false;

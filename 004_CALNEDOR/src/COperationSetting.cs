@@ -530,17 +530,17 @@ namespace CALNEDOR
         private void ReadXmlReportMode(XmlNode node2)
         {
             int.TryParse(node2.InnerText, out int tempInt);
-            // Unknown numbers fall back to WITHOUT_GRAPH, so a bad value never reaches the enum.
+            // Unknown numbers fall back to MODE1_REFLOW, so a bad value never reaches the enum.
             switch (tempInt)
             {
-                case (int)CNwsReport.ENUM_REPORT_MODE.WITHOUT_GRAPH:
-                    BasicOperation.ReportMode = CNwsReport.ENUM_REPORT_MODE.WITHOUT_GRAPH;
+                case (int)CNwsReport.ENUM_REPORT_MODE.MODE0_GENERAL:
+                    BasicOperation.ReportMode = CNwsReport.ENUM_REPORT_MODE.MODE0_GENERAL;
                     break;
-                case (int)CNwsReport.ENUM_REPORT_MODE.WITH_GRAPH:
-                    BasicOperation.ReportMode = CNwsReport.ENUM_REPORT_MODE.WITH_GRAPH;
+                case (int)CNwsReport.ENUM_REPORT_MODE.MODE1_REFLOW:
+                    BasicOperation.ReportMode = CNwsReport.ENUM_REPORT_MODE.MODE1_REFLOW;
                     break;
                 default:
-                    BasicOperation.ReportMode = CNwsReport.ENUM_REPORT_MODE.WITHOUT_GRAPH;
+                    BasicOperation.ReportMode = CNwsReport.ENUM_REPORT_MODE.MODE1_REFLOW;
                     break;
             }
         }

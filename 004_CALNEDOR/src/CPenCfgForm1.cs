@@ -634,7 +634,7 @@ namespace CALNEDOR
                 m_Cfg.Logger.ViewSetup();
                 // Replots the current file only when pen plotting is active and a log file name is
                 // set.
-                if (((uint)CCtrl.COMMAND.PEN_PLOT_START == m_Cfg.Logger.Status) && (m_Cfg.Logger.LogFile.LogFileName != ""))
+                if ((CLogger2.ENUM_ACQUIRE_STATUS.VIEWING == m_Cfg.Logger.Status) && (m_Cfg.Logger.LogFile.LogFileName != ""))
                 {
                     m_Cfg.Logger.PlotFileData();
                 }
@@ -709,7 +709,7 @@ namespace CALNEDOR
             // the same 1024 bound.
             for (i = 0; i < 1024; i++)
             {
-                dataGridView1.Rows.Add(new object[] { i, "", "", "", "", "", "", "", "", "", "" });
+                dataGridView1.Rows.Add(new object[] { i, "", "", "", "", "", "", "", "", "" });
             }
             for (i = 0; i < 1024; i++)
             {
@@ -772,15 +772,13 @@ namespace CALNEDOR
                 {
                     if (mrtr.Data[pen.ItemNum, pen.ChNum].ControllerItemNum != -1)
                     {
-                        // The ID is shown as a string for the 1E ASCII protocol and as four hex
+                        // The ID is shown as a string for the RKC protocol and as four hex
                         // digits for every other protocol.
                         switch (mrtr.Config.ProtocolId)
                         {
-                            case (short)CDataMrtr.CTypes.PROTOCOL_ID.MELSEC_A_1E_ASCII:
+                            case P20VcFileIo1.CDefine.PROTOCOL_ID_0_RKCCOM:
                                 dataGridView1.Rows[num].Cells[COL2_ID].Value = mrtr.DispCh[modelNo, pen.ChNum].CType.StrId[mrtr.Data[pen.ItemNum, pen.ChNum].ControllerItemNum];
                                 break;
-                            case (short)CDataMrtr.CTypes.PROTOCOL_ID.MELSEC_A_1E_BIN:
-                            case (short)CDataMrtr.CTypes.PROTOCOL_ID.MELSEC_Q_3E_BIN:
                             default:
                                 dataGridView1.Rows[num].Cells[COL2_ID].Value = mrtr.DispCh[modelNo, pen.ChNum].CType.ValId[mrtr.Data[pen.ItemNum, pen.ChNum].ControllerItemNum].ToString("X4");
                                 break;

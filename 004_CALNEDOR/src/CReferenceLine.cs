@@ -393,6 +393,8 @@ namespace CALNEDOR
 		//	目視のため区切りの良い時刻を整約した更新時刻値
 		//	更新時刻値の昇順
 		//	更新時刻値が同一の性質重複なし
+		public enum DATA { LOW = CDataRange.INDEX0_LOW, HIGH = CDataRange.INDEX1_HIGH }
+
 		public class CDataRange
 		{
 			public const int		INDEX0_LOW			= 0;

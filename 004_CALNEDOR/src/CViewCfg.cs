@@ -20,6 +20,14 @@ namespace CALNEDOR
 		public const int FILE_FORMAT_VERSION = 3;
 
 		/// <summary>
+		/// Pen color mode (CGraph.PenColorMode). CONST: every pen takes the palette color, so no pen color can be chosen.
+		/// </summary>
+		public static class PEN_COLOR_MODE
+		{
+			public const int CONST = 1;
+		}
+
+		/// <summary>
 		/// Config instance.
 		/// </summary>
 		private CCfg m_Cfg;

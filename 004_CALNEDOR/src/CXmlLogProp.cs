@@ -511,7 +511,7 @@ namespace CALNEDOR
 			m_PenCfg[ ( int ) PENCFG.EXPAND ] = "Expand";
 			m_PenCfg[ ( int ) PENCFG.SHRINK ] = "Shrink";
 			m_PenCfg[ ( int ) PENCFG.OK ] = "OK";
-			m_PenCfg[ ( int ) PENCFG.CANCEL ] = "Cannel";
+			m_PenCfg[ ( int ) PENCFG.CANCEL ] = "Cancel";
 			m_PenCfg[ ( int ) PENCFG.MULTIDROP_FORM_NAME ] = "Number of channels";
 			m_PenCfg[ ( int ) PENCFG.ERROR_MES ] = "There is error. See yellow cell.";
 			m_PenCfg[ ( int ) PENCFG.HELP ] = "Help";

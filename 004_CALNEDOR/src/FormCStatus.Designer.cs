@@ -15,7 +15,7 @@ namespace CALNEDOR
 
         private FormMainFrame ViewMainFrame { get; set; }
 
-        private N01Report.CNwsCom Report { get; set; }
+        private CNwsCom Report { get; set; }
 
         private Int32 UpdateCycleSecondCounter { get; set; }
 
@@ -97,10 +97,10 @@ namespace CALNEDOR
                     break;
             }
 
-            this.groupBox1.Text = NwsTool.CText1.TextDeviceStatus.Sensor;
-            this.groupBox2.Text = NwsTool.CText1.TextDeviceStatus.Battery;
-            this.groupBox3.Text = NwsTool.CText1.TextDeviceStatus.Wireless;
-            this.groupBox4.Text = NwsTool.CText1.TextDeviceStatus.ErrorCode;
+            this.groupBox1.Text = CText1.TextDeviceStatus.Sensor;
+            this.groupBox2.Text = CText1.TextDeviceStatus.Battery;
+            this.groupBox3.Text = CText1.TextDeviceStatus.Wireless;
+            this.groupBox4.Text = CText1.TextDeviceStatus.ErrorCode;
 
             this.UpdateView();
 
@@ -254,7 +254,7 @@ namespace CALNEDOR
 
             Boolean isExecute = true;
 
-            if ((this.ViewMainFrame.Logger.Status != CLogger00ComConst.LoggerStatus.Execute) && (this.ViewMainFrame.Logger.Status != CLogger00ComConst.LoggerStatus.Connect))
+            if ((this.ViewMainFrame.Logger.Status != CLogger2.ENUM_ACQUIRE_STATUS.LOGGING) && (this.ViewMainFrame.Logger.Status != CLogger2.ENUM_ACQUIRE_STATUS.MONITORING))
             {
                 // コントローラから機器状態を読み出す
                 isExecute = this.ViewMainFrame.ReadControllerStatus();
@@ -288,7 +288,7 @@ namespace CALNEDOR
 
             // ロガーの機器状態を取得する前の状態に戻す
 
-            if ((this.ViewMainFrame.Logger.Status != CLogger00ComConst.LoggerStatus.Execute) && (this.ViewMainFrame.Logger.Status != CLogger00ComConst.LoggerStatus.Connect) && (this.ViewMainFrame.Logger.Vc.IsActCom))
+            if ((this.ViewMainFrame.Logger.Status != CLogger2.ENUM_ACQUIRE_STATUS.LOGGING) && (this.ViewMainFrame.Logger.Status != CLogger2.ENUM_ACQUIRE_STATUS.MONITORING) && (this.ViewMainFrame.Logger.Vc.IsActCom))
             {
                 // 接続している場合、切断する
                 this.ViewMainFrame.Logger.Vc.Disconnect();

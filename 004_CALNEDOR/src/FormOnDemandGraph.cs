@@ -5,8 +5,8 @@ using System.Drawing.Printing;
 using System.IO;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using P03VC;
-using CJudgement;
+using P03VC1;
+using static CALNEDOR.CJudgement;
 
 namespace CALNEDOR
 {

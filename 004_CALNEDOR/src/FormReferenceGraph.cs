@@ -5,9 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using P03WaveVC1.Judgement;
-using P03WaveVC1.View;
-using N02NwsSetting.Config;
 
 
 namespace CALNEDOR

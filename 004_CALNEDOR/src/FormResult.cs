@@ -129,7 +129,7 @@ namespace CALNEDOR
         {
             // Returns false without touching the grid when there is no active chart or the logger
             // is not monitoring, so the grid keeps whatever it showed before.
-            if ((this.ViewMainFrame.ActiveMdiChild == null) || (this.ViewMainFrame.Logger.Status != (int)CCommon.OPERATIONSTATUS.Monitoring))
+            if ((this.ViewMainFrame.ActiveMdiChild == null) || (this.ViewMainFrame.Logger.Status != CLogger2.ENUM_ACQUIRE_STATUS.VIEWING))
             {
                 return false;
             }

@@ -1,0 +1,26 @@
+// Stand-in for the .NET Framework's Chart control (System.Windows.Forms.DataVisualization.Charting):
+// Mono's copy is an unimplemented shell, so this assembly takes its place and draws with ZedGraph.
+// A chart title; the first one is drawn as the ZedGraph pane title.
+
+namespace System.Windows.Forms.DataVisualization.Charting
+{
+    public class Title
+    {
+        private string name = "";
+        private string text = "";
+
+        public string Name { get { return this.name; } set { this.name = value ?? ""; this.Changed(); } }
+
+        public string Text { get { return this.text; } set { this.text = value ?? ""; this.Changed(); } }
+
+        internal Chart Chart { get; set; }
+
+        internal void Changed()
+        {
+            if (this.Chart != null)
+            {
+                this.Chart.Changed();
+            }
+        }
+    }
+}
