@@ -7,9 +7,8 @@ using System.Drawing;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public class ChartArea
+    public class ChartArea : ChartNamedElement
     {
-        private string name = "";
         private Color backColor = Color.Empty;
 
         public ChartArea()
@@ -20,8 +19,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             this.CursorX = new Cursor(this.Changed, Axis.Kind.X);
             this.CursorY = new Cursor(this.Changed, Axis.Kind.Y);
         }
-
-        public string Name { get { return this.name; } set { this.name = value ?? ""; this.Changed(); } }
 
         /// <summary> Fill of the plot rectangle; Empty leaves the chart background showing. </summary>
         public Color BackColor { get { return this.backColor; } set { this.backColor = value; this.Changed(); } }
@@ -38,16 +35,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             if (this.Chart != null)
             {
                 this.Chart.Apply();
-            }
-        }
-
-        internal Chart Chart { get; set; }
-
-        internal void Changed()
-        {
-            if (this.Chart != null)
-            {
-                this.Chart.Changed();
             }
         }
     }

@@ -1,46 +1,48 @@
 // Stand-in for the .NET Framework's Chart control (System.Windows.Forms.DataVisualization.Charting):
 // Mono's copy is an unimplemented shell, so this assembly takes its place and draws with ZedGraph.
-// The chart's element collections: adding, replacing, removing or clearing an element ties it to
-// (or frees it from) the chart and redraws.
+// The chart's elements and their collections: adding an element ties it to the chart, clearing frees
+// it, and either redraws.
 
 using System.Collections.ObjectModel;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public class ChartAreaCollection : Collection<ChartArea>
+    public abstract class ChartNamedElement
+    {
+        private string name = "";
+
+        public string Name { get { return this.name; } set { this.name = value ?? ""; this.Changed(); } }
+
+        internal Chart Chart { get; set; }
+
+        internal void Changed()
+        {
+            if (this.Chart != null)
+            {
+                this.Chart.Changed();
+            }
+        }
+    }
+
+    public class ChartNamedElementCollection<T> : Collection<T> where T : ChartNamedElement
     {
         private readonly Chart chart;
 
-        internal ChartAreaCollection(Chart chart)
+        internal ChartNamedElementCollection(Chart chart)
         {
             this.chart = chart;
         }
 
-        protected override void InsertItem(int index, ChartArea item)
+        protected override void InsertItem(int index, T item)
         {
             item.Chart = this.chart;
             base.InsertItem(index, item);
             this.chart.Changed();
         }
 
-        protected override void SetItem(int index, ChartArea item)
-        {
-            this[index].Chart = null;
-            item.Chart = this.chart;
-            base.SetItem(index, item);
-            this.chart.Changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Chart = null;
-            base.RemoveItem(index);
-            this.chart.Changed();
-        }
-
         protected override void ClearItems()
         {
-            foreach (ChartArea item in this)
+            foreach (T item in this)
             {
                 item.Chart = null;
             }
@@ -49,129 +51,23 @@ namespace System.Windows.Forms.DataVisualization.Charting
         }
     }
 
-    public class LegendCollection : Collection<Legend>
+    public class ChartAreaCollection : ChartNamedElementCollection<ChartArea>
     {
-        private readonly Chart chart;
-
-        internal LegendCollection(Chart chart)
-        {
-            this.chart = chart;
-        }
-
-        protected override void InsertItem(int index, Legend item)
-        {
-            item.Chart = this.chart;
-            base.InsertItem(index, item);
-            this.chart.Changed();
-        }
-
-        protected override void SetItem(int index, Legend item)
-        {
-            this[index].Chart = null;
-            item.Chart = this.chart;
-            base.SetItem(index, item);
-            this.chart.Changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Chart = null;
-            base.RemoveItem(index);
-            this.chart.Changed();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (Legend item in this)
-            {
-                item.Chart = null;
-            }
-            base.ClearItems();
-            this.chart.Changed();
-        }
+        internal ChartAreaCollection(Chart chart) : base(chart) { }
     }
 
-    public class SeriesCollection : Collection<Series>
+    public class LegendCollection : ChartNamedElementCollection<Legend>
     {
-        private readonly Chart chart;
-
-        internal SeriesCollection(Chart chart)
-        {
-            this.chart = chart;
-        }
-
-        protected override void InsertItem(int index, Series item)
-        {
-            item.Chart = this.chart;
-            base.InsertItem(index, item);
-            this.chart.Changed();
-        }
-
-        protected override void SetItem(int index, Series item)
-        {
-            this[index].Chart = null;
-            item.Chart = this.chart;
-            base.SetItem(index, item);
-            this.chart.Changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Chart = null;
-            base.RemoveItem(index);
-            this.chart.Changed();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (Series item in this)
-            {
-                item.Chart = null;
-            }
-            base.ClearItems();
-            this.chart.Changed();
-        }
+        internal LegendCollection(Chart chart) : base(chart) { }
     }
 
-    public class TitleCollection : Collection<Title>
+    public class SeriesCollection : ChartNamedElementCollection<Series>
     {
-        private readonly Chart chart;
+        internal SeriesCollection(Chart chart) : base(chart) { }
+    }
 
-        internal TitleCollection(Chart chart)
-        {
-            this.chart = chart;
-        }
-
-        protected override void InsertItem(int index, Title item)
-        {
-            item.Chart = this.chart;
-            base.InsertItem(index, item);
-            this.chart.Changed();
-        }
-
-        protected override void SetItem(int index, Title item)
-        {
-            this[index].Chart = null;
-            item.Chart = this.chart;
-            base.SetItem(index, item);
-            this.chart.Changed();
-        }
-
-        protected override void RemoveItem(int index)
-        {
-            this[index].Chart = null;
-            base.RemoveItem(index);
-            this.chart.Changed();
-        }
-
-        protected override void ClearItems()
-        {
-            foreach (Title item in this)
-            {
-                item.Chart = null;
-            }
-            base.ClearItems();
-            this.chart.Changed();
-        }
+    public class TitleCollection : ChartNamedElementCollection<Title>
+    {
+        internal TitleCollection(Chart chart) : base(chart) { }
     }
 }

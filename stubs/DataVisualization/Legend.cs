@@ -6,9 +6,8 @@ using System.Drawing;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public class Legend
+    public class Legend : ChartNamedElement
     {
-        private string name = "";
         private bool enabled = true;
         private Color borderColor = Color.Empty;
 
@@ -17,8 +16,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
             this.Position = new ElementPosition(this);
         }
 
-        public string Name { get { return this.name; } set { this.name = value ?? ""; this.Changed(); } }
-
         public bool Enabled { get { return this.enabled; } set { this.enabled = value; this.Changed(); } }
 
         /// <summary> Colour of the frame; Empty draws none. </summary>
@@ -26,16 +23,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         /// <summary> Where the legend is, in percent of the chart; Auto docks it at the right, outside the plot. </summary>
         public ElementPosition Position { get; private set; }
-
-        internal Chart Chart { get; set; }
-
-        internal void Changed()
-        {
-            if (this.Chart != null)
-            {
-                this.Chart.Changed();
-            }
-        }
     }
 
     /// <summary>

@@ -8,9 +8,8 @@ using ZedGraph;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public class Series
+    public class Series : ChartNamedElement
     {
-        private string name = "";
         private string chartArea = "";
         private string legend = "";
         private SeriesChartType chartType = SeriesChartType.Line;
@@ -26,11 +25,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
         public Series(string name) : this()
         {
-            this.name = name ?? "";
+            this.Name = name;
         }
-
-        /// <summary> Text of the series in the legend. </summary>
-        public string Name { get { return this.name; } set { this.name = value ?? ""; this.Changed(); } }
 
         /// <summary> Name of the chart area the series is drawn in; a series whose name matches no chart area (as "") is not drawn. </summary>
         public string ChartArea { get { return this.chartArea; } set { this.chartArea = value ?? ""; this.Changed(); } }
@@ -52,16 +48,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public Color Color { get { return this.color; } set { this.color = value; this.Changed(); } }
 
         public DataPointCollection Points { get; private set; }
-
-        internal Chart Chart { get; set; }
-
-        internal void Changed()
-        {
-            if (this.Chart != null)
-            {
-                this.Chart.Changed();
-            }
-        }
     }
 
     public class DataPointCollection

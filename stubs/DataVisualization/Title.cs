@@ -4,23 +4,10 @@
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public class Title
+    public class Title : ChartNamedElement
     {
-        private string name = "";
         private string text = "";
 
-        public string Name { get { return this.name; } set { this.name = value ?? ""; this.Changed(); } }
-
         public string Text { get { return this.text; } set { this.text = value ?? ""; this.Changed(); } }
-
-        internal Chart Chart { get; set; }
-
-        internal void Changed()
-        {
-            if (this.Chart != null)
-            {
-                this.Chart.Changed();
-            }
-        }
     }
 }
