@@ -107,7 +107,9 @@ namespace N01Report
             {
                 viewDataList.Add(data);
             }
-            dataGridView.Rows.Add((viewDataList.ToArray()));
+            // Values past the grid's columns (zones and recipes beyond the shown count) are left
+            // out, as .NET's Rows.Add ignores them; Mono's would add cells past the columns.
+            dataGridView.Rows.Add(viewDataList.GetRange(0, Math.Min(viewDataList.Count, dataGridView.Columns.Count)).ToArray());
 
             dataGridView.Rows[dataGridView.Rows.Count - 1].Cells[CCol.ID].ReadOnly = true;
             dataGridView.Rows[dataGridView.Rows.Count - 1].Cells[CCol.ID].Style.BackColor = System.Drawing.Color.Gainsboro;

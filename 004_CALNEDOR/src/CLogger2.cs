@@ -356,8 +356,7 @@ namespace CALNEDOR {
 			float num = 0f;
 			bool fileRecord;
 			// Reads every record: each one is deep-copied into FileBuffer, because LogData.Record
-			// is reused for the next read, and is then fed to statistics. A value that fails to
-			// parse counts as 0.
+			// is reused for the next read.
 			do {
 				fileRecord = this.LogFile.GetFileRecord();
 				if (!fileRecord) {
@@ -367,14 +366,18 @@ namespace CALNEDOR {
 				CRecord.DeepCopy(record, this.LogData.Record);
 				this.FileBuffer.Add(record);
 				this.LogData.RecordBuffer.Append(this.LogData.Record);
-				for (int i = 0; i < this.Cfg.PenCfg.PenCount; i++) {
-					float.TryParse(this.LogData.Record.Data[i], out num);
-					this.LogData.Statistics[i].Calculate(num, this.LogData.Record.Time);
-				}
-				this.LogData.UpdateStaisticsForm();
 			}
 			while (fileRecord);
 			this.ViewMainFrame.PlotOnDemandGraph();
+			// The graph setup rebuilds the statistics, so the records are fed to them after it. A
+			// value that fails to parse counts as 0.
+			foreach (CRecord record in this.FileBuffer) {
+				for (int i = 0; i < this.Cfg.PenCfg.PenCount; i++) {
+					float.TryParse(record.Data[i], out num);
+					this.LogData.Statistics[i].Calculate(num, record.Time);
+				}
+			}
+			this.LogData.UpdateStaisticsForm();
 			this.LogFile.CloseFile();
 			return true;
 		}
@@ -641,7 +644,7 @@ namespace CALNEDOR {
 				y2RangeLow = this.Cfg.ViewCfg.Graph[pen.GraphNum].Y2RangeLow;
 			}
 			else {
-				y2RangeLow = this.ViewMainFrame.ReferenceLine.DataRangeLine.LowHigh[0][0];
+				y2RangeLow = this.ViewMainFrame.ReferenceLine.DataRangeLine.LowHigh[0][mRA008ALoggingCurrentNumber - targetStartNumber];
 			}
 			return y2RangeLow.ToString();
 		}
@@ -654,7 +657,7 @@ namespace CALNEDOR {
 				y2RangeHigh = this.Cfg.ViewCfg.Graph[pen.GraphNum].Y2RangeHigh;
 			}
 			else {
-				y2RangeHigh = this.ViewMainFrame.ReferenceLine.DataRangeLine.LowHigh[1][0];
+				y2RangeHigh = this.ViewMainFrame.ReferenceLine.DataRangeLine.LowHigh[1][mRA008ALoggingCurrentNumber - targetStartNumber];
 			}
 			return y2RangeHigh.ToString();
 		}

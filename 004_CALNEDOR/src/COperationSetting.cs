@@ -245,6 +245,10 @@ namespace CALNEDOR
             node2.InnerText = BasicOperation.JudgeRatio.ToString();
             node.AppendChild(node2);
 
+            node2 = XmlDoc.CreateElement("JudgeTime");
+            node2.InnerText = BasicOperation.JudgeTime.ToString();
+            node.AppendChild(node2);
+
             node2 = XmlDoc.CreateElement("TargetStartNumber");
             node2.InnerText = BasicOperation.TargetStartNumber.ToString();
             node.AppendChild(node2);
@@ -455,6 +459,10 @@ namespace CALNEDOR
                         // If parsing fails, JudgeRatio becomes 0.
                         double.TryParse(node2.InnerText, out tempDbl);
                         BasicOperation.JudgeRatio = tempDbl;
+                        break;
+                    case "JudgeTime":
+                        int.TryParse(node2.InnerText, out tempInt);
+                        BasicOperation.JudgeTime = tempInt;
                         break;
                     case "TargetStartNumber":
                         int.TryParse(node2.InnerText, out tempInt);

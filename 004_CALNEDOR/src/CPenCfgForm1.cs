@@ -180,9 +180,10 @@ namespace CALNEDOR
             bool parseFlag;
             try
             {
-                // A checkbox value or a null value cannot be cast to String for parsing. Any value
-                // that fails the cast or the parse leaves parseFlag false, so the edit is ignored.
-                parseFlag = int.TryParse((String)obj, out newValue);
+                // The value is parsed as text: under Mono an edited number comes back as an int,
+                // because the cell takes the type of the int that UpdatePenView wrote. A checkbox
+                // value or a null value does not parse, so parseFlag is false and the edit ignored.
+                parseFlag = int.TryParse(Convert.ToString(obj), out newValue);
             }
             catch
             {
@@ -706,11 +707,14 @@ namespace CALNEDOR
 
             int i;
             // A fixed 1024 rows are created, one for each possible pen slot. The other methods use
-            // the same 1024 bound.
+            // the same 1024 bound. Mono sizes the columns over all rows on each Add, so the
+            // sizing is switched off until the rows are in.
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             for (i = 0; i < 1024; i++)
             {
                 dataGridView1.Rows.Add(new object[] { i, "", "", "", "", "", "", "", "", "" });
             }
+            dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             for (i = 0; i < 1024; i++)
             {
                 dataGridView1.Rows[i].Cells[COL0_PEN_NUM].Style.BackColor = Color.LightGray;

@@ -40,6 +40,7 @@ namespace CALNEDOR
 
             DrawFrame();
             Reset();
+            UpdateView();
             button1.Text = m_LogData.Logger.Prop.GetStatisticsText(CXmlLogProp.STATISTICS.RESET_MESSAGE) + "(&R)";
             this.Text = m_LogData.Logger.Prop.GetStatisticsText(CXmlLogProp.STATISTICS.FORM_NAME);
 

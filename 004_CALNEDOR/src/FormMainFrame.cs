@@ -64,8 +64,8 @@ namespace CALNEDOR
             //   Showのコール
             CloseOnDemandGraph();
 
-            // The view and log setup must run before the array is sized, because the graph count
-            // read just below comes from that configuration.
+            // The view and log setup must run before the graphs are built, because the graph
+            // enables and count read below come from that configuration.
             Logger.ViewSetup();
             Logger.LogSetup();
 
@@ -73,7 +73,7 @@ namespace CALNEDOR
             // graph from an earlier run is left behind.
             CloseLiveGraph();
             ViewLiveGraph = null;    // forceに破棄する
-            ViewLiveGraph = new CGraphForm1[Logger.Cfg.PenCfg.GraphCount];
+            ViewLiveGraph = new CGraphForm1[CLogger2.GRAPH_COUNT_LIM];
 
             //---------------------
             // Menu::Window::CGraphForm1　の初期化
@@ -89,7 +89,7 @@ namespace CALNEDOR
             int j = 0;  // 表示グラフカウンタ
 
             // 全てのグラフの作成　十分な性能を確保するため全てを作成しておく。
-            for (int i = 0; i < Logger.Cfg.PenCfg.GraphCount; i++)
+            for (int i = 0; i < CLogger2.GRAPH_COUNT_LIM; i++)
             {
                 //---- ロガー2サーバー作成 ----
                 ViewLiveGraph[i] = new CGraphForm1(Logger, i);      // ビュー描画対象も渡しておく。
@@ -107,7 +107,7 @@ namespace CALNEDOR
                     ViewLiveGraph[i].Setup();
 
                     // ウィンドウメニューへの表示
-                    windowWToolStripMenuItem.DropDownItems.Add(ViewLiveGraph[j].Text + "(&" + i.ToString() + ")");
+                    windowWToolStripMenuItem.DropDownItems.Add(ViewLiveGraph[i].Text + "(&" + i.ToString() + ")");
                     // The menu index is 2 + j, counting only enabled graphs. The graph number
                     // after "&" is the real index i, and the click handler reads that number back.
                     windowWToolStripMenuItem.DropDownItems[2 + j].Click += new EventHandler(CLogFrameForm1_Click);  // event の追加
@@ -138,7 +138,7 @@ namespace CALNEDOR
 
             // 全てのグラフの表示　十分な性能を確保するため全てを作成しておく。
             // indexの小さい側が一番奥になるように表示する
-            for (int i = (Logger.Cfg.PenCfg.GraphCount - 1); i >= 0; i--)
+            for (int i = (CLogger2.GRAPH_COUNT_LIM - 1); i >= 0; i--)
             {
 
                 // EnableのLogFrameの表示
@@ -297,13 +297,17 @@ namespace CALNEDOR
         public void PlotLiveGraph()
         {
             // Plot
+            int j = 0;  // 表示グラフカウンタ
             for (int i = 0; i < ViewLiveGraph.Length; i++)
             {
-                // The menu text is set at index 2 + i, which only matches when every graph is
-                // enabled, because the menu holds entries for enabled graphs only.
+                // The menu holds entries for the enabled graphs only (the disposed forms have
+                // none), so the menu index counts those.
                 ViewLiveGraph[i].Plot();
 
-                windowWToolStripMenuItem.DropDownItems[2 + i].Text = ViewLiveGraph[i].Text + "(&" + i.ToString() + ")"; // ウィンドウメニューの名称を更新
+                if (!ViewLiveGraph[i].IsDisposed)
+                {
+                    windowWToolStripMenuItem.DropDownItems[2 + j++].Text = ViewLiveGraph[i].Text + "(&" + i.ToString() + ")"; // ウィンドウメニューの名称を更新
+                }
             }
 
             // プロットに制限を加える(メモリ消費量を抑制
@@ -379,7 +383,7 @@ namespace CALNEDOR
             // The old forms were already disposed just above; the array is cleared and then
             // rebuilt.
             ViewOnDemandGraph = null;    // forceに破棄する
-            ViewOnDemandGraph = new FormOnDemandGraph[Logger.Cfg.PenCfg.GraphCount];
+            ViewOnDemandGraph = new FormOnDemandGraph[CLogger2.GRAPH_COUNT_LIM];
 
             // Windowに表示されているFormOnDemandGraphをクリアする
             for (int i = windowWToolStripMenuItem.DropDownItems.Count; i > 2; i--)
@@ -391,7 +395,7 @@ namespace CALNEDOR
             int j = 0;  // 表示グラフカウンタ
 
             // 全てのグラフの作成　十分な性能を確保するため全てを作成しておく。
-            for (int i = 0; i < Logger.Cfg.PenCfg.GraphCount; i++)
+            for (int i = 0; i < CLogger2.GRAPH_COUNT_LIM; i++)
             {
                 //---- ロガー2サーバー作成 ----
                 ViewOnDemandGraph[i] = new FormOnDemandGraph(this, i);         // ビュー描画対象も渡しておく。
@@ -436,7 +440,7 @@ namespace CALNEDOR
 
             // 全てのグラフの表示　十分な性能を確保するため全てを作成しておく。
             // indexの小さい側が一番奥になるように表示する
-            for (int i = (Logger.Cfg.PenCfg.GraphCount - 1); i >= 0; i--)
+            for (int i = (CLogger2.GRAPH_COUNT_LIM - 1); i >= 0; i--)
             {
 
                 // EnableのLogFrameの表示
@@ -532,15 +536,17 @@ namespace CALNEDOR
             // Plot
             //---------------------
             // 四角グラフを表示する
+            int j = 0;  // 表示グラフカウンタ
             for (int i = 0; i < ViewOnDemandGraph.Length; i++)
             {
+                // Disabled graphs were disposed at setup and have no Window menu entry.
+                if (ViewOnDemandGraph[i].IsDisposed) { continue; }
                 // テキストボックスにデータを表示する
                 ViewOnDemandGraph[i].SetChartDataY1(dataCh1.Count, dataCh1, dataY1);
                 // グラフを表示する処理
                 ViewOnDemandGraph[i].PlotGraph();
 
-                // Like the live plot, index 2 + i assumes every graph has a Window menu entry.
-                windowWToolStripMenuItem.DropDownItems[2 + i].Text = ViewOnDemandGraph[i].Text + "(&" + i.ToString() + ")"; // ウィンドウメニューの名称を更新
+                windowWToolStripMenuItem.DropDownItems[2 + j++].Text = ViewOnDemandGraph[i].Text + "(&" + i.ToString() + ")"; // ウィンドウメニューの名称を更新
             }
 
             // After a file load, the count shows total/total and the progress bar is shown as
@@ -1652,7 +1658,16 @@ namespace CALNEDOR
                     Logger.LogFile.LogFileName = Path.GetFileName(fd.FileName);
                     UpdateViewStatus(ENUM_VIEW_STATUS.STATUS4_VIEWING);
                     UpdateInformation(CText1.TextMainFrame.Menu.File.File + ":" + Logger.LogFile.LogFileName);
-                    isOk = Logger.PlotFileData(fd.FileName);
+                    try
+                    {
+                        isOk = Logger.PlotFileData(fd.FileName);
+                    }
+                    catch
+                    {
+                        // An empty file or rows that are not records make the reader throw:
+                        // such a file fails to open, with the message below.
+                        isOk = false;
+                    }
                     bool isSave = false;
                     // Choosing a file in another folder makes that folder the new default and
                     // saves it to both settings files.
@@ -1796,7 +1811,12 @@ namespace CALNEDOR
                     viewOnDemandGraph.UpdateChartSize(true, BasicOperation.IsEnableReferenceLineJudgement);
                     Bitmap bitmap = new Bitmap(viewOnDemandGraph.ChartOnDemand.Width, viewOnDemandGraph.ChartOnDemand.Height);
                     viewOnDemandGraph.ChartOnDemand.DrawToBitmap(bitmap, new Rectangle(0, 0, viewOnDemandGraph.ChartOnDemand.Width, viewOnDemandGraph.ChartOnDemand.Height));
-                    bitmap.Save(drawGraphImageFilePath, ImageFormat.Jpeg);
+                    // Through a stream: Bitmap.Save(path) hands the path to libgdiplus under Mono,
+                    // which MONO_IOMAP does not map, so the backslashes would stay in the file name.
+                    using (FileStream stream = File.Create(drawGraphImageFilePath))
+                    {
+                        bitmap.Save(stream, ImageFormat.Jpeg);
+                    }
                     bitmap.Dispose();
                     viewOnDemandGraph.UpdateChartSize(false, BasicOperation.IsEnableReferenceLineJudgement);
                     NwsReport.OpenDialogPrint(drawGraphImageFilePath);
@@ -1831,7 +1851,7 @@ namespace CALNEDOR
 
                 // オペレーション設定した場合、操作状態したがって表示状態を更新する必要がある。                
                 NwsReport.LocaleCode = OperationSetting.LocaleCode;
-                NwsReport.ReportMode = OperationSetting.BasicOperation.ReportMode;
+                NwsReport.UpdateReportMode(OperationSetting.BasicOperation.ReportMode);
                 NwsReport.IsDirectionRight = OperationSetting.BasicOperation.IsDirectionRight;
 
                 // The current view state is applied again because the option flags that drive
@@ -1882,12 +1902,13 @@ namespace CALNEDOR
         }
 
         /// <summary>
-        /// Like the item dialog, but channel names are left as they are.
+        /// Like the item dialog: the channel names are edited here, so they are updated too.
         /// </summary>
         private void reportDataDToolStripMenuItem_Click(object sender, EventArgs e)
         {
             if (NwsReport.OpenDialogData())
             {
+                UpdateChannelName(Logger, NwsReport);
                 PlotOnDemandGraph();
             }
             if (OperationSetting.BasicOperation.ReportProjectFilePathAndName != NwsReport.ReportProjectFilePathAndName)

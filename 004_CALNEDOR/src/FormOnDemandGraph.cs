@@ -840,8 +840,9 @@ namespace CALNEDOR
             // 再描画
             this.chart1.Invalidate();
 
-            // Judgement runs after the points are in place, and only when it is enabled.
-            if (this.IsEnableReferenceLineJudgement == true)
+            // Judgement runs after the points are in place, only when it is enabled, and only on a
+            // graph that holds the reference-line pens: another graph would overwrite its result.
+            if (this.IsEnableReferenceLineJudgement == true && 0 <= penNumberLow && 0 <= penNumberHigh)
             {
                 // 判定基準線判定開始
                 this.ViewMainFrame.DoJudgement(this.GraphNum);
@@ -933,6 +934,9 @@ namespace CALNEDOR
         {
             if (this.printDialog1.ShowDialog() == DialogResult.OK)
             {
+                // Mono's PrintDialog leaves its printing controller on the document, which Mono's
+                // preview keeps: the page went to the printer and the preview stayed blank.
+                this.printDocument1.PrintController = new StandardPrintController();
                 this.printPreviewDialog1.ShowDialog();
             }
         }

@@ -83,7 +83,6 @@ namespace CALNEDOR
             this.dataGridViewData.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.dataGridViewData.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGridViewData.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.AllCells;
             this.dataGridViewData.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridViewData.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -91,6 +90,8 @@ namespace CALNEDOR
             this.ColumnTime,
             this.ColumnLow,
             this.ColumnHigh});
+            // After the columns: Mono sizes the new row's cells while a column is added, and throws.
+            this.dataGridViewData.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dataGridViewData.Location = new System.Drawing.Point(6, 115);
             this.dataGridViewData.Name = "dataGridViewData";
             this.dataGridViewData.RowHeadersVisible = false;
