@@ -1,6 +1,6 @@
 namespace N01Report
 {
-    partial class FormGeneralReportCustom
+    partial class FormReportView
     {
         /// <summary>
         /// Required designer variable.
@@ -27,7 +27,7 @@ namespace N01Report
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormGeneralReportCustom));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormReportView));
             this.statusStrip1 = new System.Windows.Forms.StatusStrip();
             this.toolStripStatusLabel1 = new System.Windows.Forms.ToolStripStatusLabel();
             this.tabControl21 = new System.Windows.Forms.TabControl();
@@ -89,7 +89,7 @@ namespace N01Report
             this.buttonClose.UseVisualStyleBackColor = true;
             this.buttonClose.Click += new System.EventHandler(this.buttonClose_Click);
             // 
-            // FormGeneralReportCustom
+            // FormReportView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 15F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -101,9 +101,9 @@ namespace N01Report
             this.Font = new System.Drawing.Font("Meiryo UI", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
-            this.Name = "FormGeneralReportCustom";
+            this.Name = "FormReportView";
             this.Text = "Report";
-            this.Shown += new System.EventHandler(this.FormGeneralReportCustom_Shown);
+            this.Shown += new System.EventHandler(this.FormReportView_Shown);
             this.statusStrip1.ResumeLayout(false);
             this.statusStrip1.PerformLayout();
             this.ResumeLayout(false);
