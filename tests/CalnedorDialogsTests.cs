@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using N01Report;
 using N02NwsSetting;
 using Xunit;
+using static CALNEDOR.Tests.CalnedorLiveForms;
 
 namespace CALNEDOR.Tests
 {
@@ -54,17 +55,6 @@ namespace CALNEDOR.Tests
                 }
             };
             timer.Start();
-        }
-
-        /// <summary>A menu handler of the main window, as the menu item calls it.</summary>
-        private static void Click(FormMainFrame main, string handler)
-        {
-            typeof(FormMainFrame).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-        }
-
-        private static T Get<T>(object owner, string name)
-        {
-            return CalnedorLiveForms.Get<T>(owner, name);
         }
 
         /// <summary>

@@ -41,6 +41,12 @@ namespace CALNEDOR.Tests
 
         public const string COLLECTION = "CALNEDOR start folder";
 
+        /// <summary>A menu handler of the main window, as the menu item calls it.</summary>
+        public static void Click(FormMainFrame main, string handler)
+        {
+            typeof(FormMainFrame).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, System.EventArgs.Empty });
+        }
+
         /// <summary>A private field or property (a designer control, a form's private state).</summary>
         public static T Get<T>(object owner, string name)
         {

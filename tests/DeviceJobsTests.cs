@@ -8,6 +8,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using static CALNEDOR.Tests.CalnedorLiveForms;
 
 namespace CALNEDOR.Tests
 {
@@ -20,17 +21,6 @@ namespace CALNEDOR.Tests
     public class DeviceJobsTests
     {
         private const int DEVICE_ADDRESS = 1;
-
-        /// <summary>A menu handler of the main window, as the menu item calls it.</summary>
-        private static void Click(FormMainFrame main, string handler)
-        {
-            typeof(FormMainFrame).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-        }
-
-        private static T Get<T>(object owner, string name)
-        {
-            return CalnedorLiveForms.Get<T>(owner, name);
-        }
 
         /// <summary>Runs the message loop (the program's timers) until done or timeout.</summary>
         private static bool RunUntil(Func<bool> done, int timeoutMilliseconds)

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using N01Report.Tests;
 using Xunit;
+using static CALNEDOR.Tests.CalnedorLiveForms;
 
 namespace CALNEDOR.Tests
 {
@@ -363,12 +364,6 @@ namespace CALNEDOR.Tests
             return Get<TextBox>(main, "textBox31").Text;
         }
 
-        /// <summary>A menu handler of the main window, as its menu item calls it.</summary>
-        private static void Click(FormMainFrame main, string handler)
-        {
-            Invoke(main, handler, main, EventArgs.Empty);
-        }
-
         /// <summary>A private method of a form (an event handler: sender and event arguments by default).</summary>
         private static void Invoke(object owner, string method, params object[] arguments)
         {
@@ -377,11 +372,6 @@ namespace CALNEDOR.Tests
                 arguments = new object[] { owner, EventArgs.Empty };
             }
             owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, arguments);
-        }
-
-        private static T Get<T>(object owner, string name)
-        {
-            return CalnedorLiveForms.Get<T>(owner, name);
         }
 
         /// <summary>

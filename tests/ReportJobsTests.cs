@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using N01Report;
 using N01Report.Tests;
 using Xunit;
+using static CALNEDOR.Tests.CalnedorLiveForms;
 using static N01Report.Tests.N01ReportTestSupport;
 
 namespace CALNEDOR.Tests
@@ -21,17 +22,6 @@ namespace CALNEDOR.Tests
     public class ReportJobsTests
     {
         private static readonly double[] PEAKS = { 245, 260, 230, 245, 245, 245 };
-
-        /// <summary>A menu handler of the main window, as the menu item calls it.</summary>
-        private static void Click(FormMainFrame main, string handler)
-        {
-            typeof(FormMainFrame).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(main, new object[] { main, EventArgs.Empty });
-        }
-
-        private static T Get<T>(object owner, string name)
-        {
-            return CalnedorLiveForms.Get<T>(owner, name);
-        }
 
         /// <summary>
         /// Writes the log into the data folder and opens it as openOToolStripMenuItem_Click does
