@@ -136,6 +136,32 @@ namespace CALNEDOR.Tests
         }
 
         /// <summary>
+        /// Device address: with the module at address 3 and Setting > Operation at 3, Start monitor
+        /// connects at that address and shows the module's values.
+        /// </summary>
+        [Fact]
+        public void MonitorUsesTheDeviceAddressOfTheOperationSetting()
+        {
+            using (DeviceFixture device = DeviceFixture.StartSerial("--unit", "3"))
+            {
+                FormMainFrame main = new FormMainFrame();
+                try
+                {
+                    main.Show();
+                    main.Logger.Vc.Com.Set.Name = device.Link;
+                    main.BasicOperation.DeviceAddress = 3;
+                    Click(main, "startMonitorMToolStripMenuItem_Click");
+                    Assert.Equal(CLogger2.ENUM_ACQUIRE_STATUS.MONITORING, main.Logger.Status);
+                    Assert.True(RunUntil(() => 1 <= main.PlotCounter, 4000));
+                }
+                finally
+                {
+                    Release(main);
+                }
+            }
+        }
+
+        /// <summary>
         /// Pens on graphs 0 and 2 (none on 1): the live view shows graph 0 and graph 2, each with
         /// its pens, and the Window menu lists those two, also after a plot.
         /// </summary>

@@ -1259,6 +1259,9 @@ namespace CALNEDOR
         /// </summary>
         private bool ComConnect()
         {
+            // The link polls the device address of the operation setting, as the NWS reads after it do.
+            for (int ch = 0; ch <= Logger.Vc.DispChNumMax[0]; ch++) { Logger.Vc.DispCh[0, ch].ControllerAddress = BasicOperation.DeviceAddress; }
+
             // In real mode the result is the actual link state.
             if (!ComOneModbus.IsNwsLessSimulation)
             {
