@@ -247,6 +247,14 @@ namespace CALNEDOR.Tests
                     Assert.Equal("Item No.:,,,5,5,5,5,5,5,34,35", header[2]);
                     Assert.Equal(main.Logger.NwsCom.MRA0090_LoggingData.Count - 1, records.Length);
                     Assert.All(records, record => Assert.InRange(double.Parse(record.Split(',')[3], CultureInfo.InvariantCulture), 24.5, 25.5));
+                    // the rewritten rows keep the reference band at their own logging number (1, 2, ...)
+                    for (int number = 1; number <= records.Length; number++)
+                    {
+                        string[] fields = records[number - 1].Split(',');
+                        int index = number - main.BasicOperation.TargetStartNumber;
+                        Assert.Equal(main.ReferenceLine.DataRangeLine.LowHigh[0][index].ToString(), fields[9]);
+                        Assert.Equal(main.ReferenceLine.DataRangeLine.LowHigh[1][index].ToString(), fields[10]);
+                    }
                     Assert.NotNull(main.ViewOnDemandGraph);
                 }
                 finally

@@ -605,12 +605,13 @@ namespace CALNEDOR {
 				this.ComTimeoutStopwatch.Restart();
 				// Only the sample at the device's current logging number is appended during live
 				// logging.
-				this.AppendFileRecord(this.NwsCom.MRA0090_LoggingData[(int)this.NwsCom.MRA008A_LoggingCurrentNumber]);
+				this.AppendFileRecord((int)this.NwsCom.MRA008A_LoggingCurrentNumber);
 			}
 			return flag;
 		}
 
-		private void AppendFileRecord(CNwsCom.CLoggingData loggingData) {
+		private void AppendFileRecord(int loggingNumber) {
+			CNwsCom.CLoggingData loggingData = this.NwsCom.MRA0090_LoggingData[loggingNumber];
 			for (int i = 0; i < this.Cfg.PenCfg.PenCount; i++) {
 				CPen item = this.Cfg.PenCfg.Pen[i];
 				string str = "f0";
@@ -618,7 +619,7 @@ namespace CALNEDOR {
 				// Item 34 and item 35 pens are reference lines. They take the low or high bound
 				// rather than a measured value.
 				if (itemNum == 34) {
-					this.Vc.Data[item.ItemNum, item.ChNum].Str = this.GetLow(item);
+					this.Vc.Data[item.ItemNum, item.ChNum].Str = this.GetLow(item, loggingNumber);
 				}
 				else if (itemNum != 35) {
 					if (!this.IsReferenceLinePen(item.GraphNum, i) && 0 < this.NwsCom.MRA0022_DecimalPoint[item.ChNum].Data) {
@@ -627,37 +628,35 @@ namespace CALNEDOR {
 					this.Vc.Data[item.ItemNum, item.ChNum].Str = loggingData.Data[item.ChNum].ToString(str);
 				}
 				else {
-					this.Vc.Data[item.ItemNum, item.ChNum].Str = this.GetHigh(item);
+					this.Vc.Data[item.ItemNum, item.ChNum].Str = this.GetHigh(item, loggingNumber);
 				}
 			}
 			this.LogData.AppendRecordFromCom(loggingData.Time);
 		}
 
-		private string GetLow(CPen pen) {
+		private string GetLow(CPen pen, int loggingNumber) {
 			double y2RangeLow;
 			int targetStartNumber = this.ViewMainFrame.BasicOperation.TargetStartNumber;
-			int mRA008ALoggingCurrentNumber = this.NwsCom.MRA008A_LoggingCurrentNumber;
-			// The reference band applies only while the current number is inside
+			// The reference band applies only while the record's logging number is inside
 			// [TargetStartNumber, TargetStartNumber + Count). Outside that range, the graph's
 			// secondary Y range is used instead.
-			if (targetStartNumber > mRA008ALoggingCurrentNumber || mRA008ALoggingCurrentNumber >= targetStartNumber + this.ViewMainFrame.ReferenceLine.DataRangeLine.Count) {
+			if (targetStartNumber > loggingNumber || loggingNumber >= targetStartNumber + this.ViewMainFrame.ReferenceLine.DataRangeLine.Count) {
 				y2RangeLow = this.Cfg.ViewCfg.Graph[pen.GraphNum].Y2RangeLow;
 			}
 			else {
-				y2RangeLow = this.ViewMainFrame.ReferenceLine.DataRangeLine.LowHigh[0][mRA008ALoggingCurrentNumber - targetStartNumber];
+				y2RangeLow = this.ViewMainFrame.ReferenceLine.DataRangeLine.LowHigh[0][loggingNumber - targetStartNumber];
 			}
 			return y2RangeLow.ToString();
 		}
 
-		private string GetHigh(CPen pen) {
+		private string GetHigh(CPen pen, int loggingNumber) {
 			double y2RangeHigh;
 			int targetStartNumber = this.ViewMainFrame.BasicOperation.TargetStartNumber;
-			int mRA008ALoggingCurrentNumber = this.NwsCom.MRA008A_LoggingCurrentNumber;
-			if (targetStartNumber > mRA008ALoggingCurrentNumber || mRA008ALoggingCurrentNumber >= targetStartNumber + this.ViewMainFrame.ReferenceLine.DataRangeLine.Count) {
+			if (targetStartNumber > loggingNumber || loggingNumber >= targetStartNumber + this.ViewMainFrame.ReferenceLine.DataRangeLine.Count) {
 				y2RangeHigh = this.Cfg.ViewCfg.Graph[pen.GraphNum].Y2RangeHigh;
 			}
 			else {
-				y2RangeHigh = this.ViewMainFrame.ReferenceLine.DataRangeLine.LowHigh[1][mRA008ALoggingCurrentNumber - targetStartNumber];
+				y2RangeHigh = this.ViewMainFrame.ReferenceLine.DataRangeLine.LowHigh[1][loggingNumber - targetStartNumber];
 			}
 			return y2RangeHigh.ToString();
 		}
@@ -764,7 +763,7 @@ namespace CALNEDOR {
 					// Starts at index 1, so entry 0 of the logging data is never written to the
 					// rebuilt file.
 					for (int i = 1; i < this.NwsCom.MRA0090_LoggingData.Count; i++) {
-						this.AppendFileRecord(this.NwsCom.MRA0090_LoggingData[i]);
+						this.AppendFileRecord(i);
 						this.LogFile.AppendFileRecord();
 					}
 				}
