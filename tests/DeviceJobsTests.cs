@@ -334,8 +334,8 @@ namespace CALNEDOR.Tests
         }
 
         /// <summary>
-        /// COM port: OK in the settings dialog rewrites the port in the .p03, and the next
-        /// connection (Start monitor) uses it.
+        /// COM port: OK with no port keeps the settings dialog open with the other fields as typed;
+        /// OK with a port rewrites the .p03, and the next connection (Start monitor) uses it.
         /// </summary>
         [Fact]
         public void ComPortDialogRewritesTheP03AndTheNextConnectionUsesIt()
@@ -350,12 +350,22 @@ namespace CALNEDOR.Tests
                     Stopwatch watch = Stopwatch.StartNew();
                     System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
                     timer.Interval = 100;
+                    bool isWrongEntryClicked = false;
+                    bool isKept = false;
                     timer.Tick += (sender, e) =>
                     {
                         Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(form => form.GetType().Name == "CComSetForm1" && form.Visible);
-                        if (dialog != null)
+                        if (dialog != null && !isWrongEntryClicked)
+                        {
+                            isWrongEntryClicked = true;
+                            Get<NumericUpDown>(dialog, "numericUpDownRetry").Value = 3;
+                            Get<TextBox>(dialog, "textBoxPort").Text = "";
+                            Get<Button>(dialog, "buttonOk").PerformClick();
+                        }
+                        else if (dialog != null)
                         {
                             timer.Dispose();
+                            isKept = (Get<NumericUpDown>(dialog, "numericUpDownRetry").Value == 3);
                             Get<TextBox>(dialog, "textBoxPort").Text = device.Link;
                             Get<Button>(dialog, "buttonOk").PerformClick();
                         }
@@ -366,7 +376,9 @@ namespace CALNEDOR.Tests
                     };
                     timer.Start();
                     Click(main, "cOMPortPToolStripMenuItem_Click");
+                    Assert.True(isKept);
                     Assert.Contains("Port=\"" + device.Link + "\"", File.ReadAllText(path));
+                    Assert.Contains("Retry=\"3\"", File.ReadAllText(path));
 
                     Click(main, "startMonitorMToolStripMenuItem_Click");
                     Assert.Equal(CLogger2.ENUM_ACQUIRE_STATUS.MONITORING, main.Logger.Status);

@@ -69,7 +69,6 @@ namespace P04Com1
 			if (textBoxPort.Text.Trim() == "" || !int.TryParse(comboBoxBaudRate.Text, out baudRate) || baudRate <= 0)
 			{
 				// 入力が正しくなければ閉じない
-				this.DialogResult = DialogResult.None;
 				return;
 			}
 			m_Set.Name = textBoxPort.Text.Trim();
@@ -80,6 +79,7 @@ namespace P04Com1
 			m_Set.SendInterval = (int)numericUpDownSendInterval.Value;
 			m_Set.TimeoutTime = (int)numericUpDownTimeout.Value;
 			m_Set.RetryCount = (int)numericUpDownRetry.Value;
+			this.DialogResult = DialogResult.OK;
 		}
 	}
 }

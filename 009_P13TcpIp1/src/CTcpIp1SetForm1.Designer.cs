@@ -111,7 +111,6 @@ namespace P13TcpIp1
 			// 
 			// buttonOk
 			// 
-			this.buttonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.buttonOk.Location = new System.Drawing.Point(144, 132);
 			this.buttonOk.Name = "buttonOk";
 			this.buttonOk.Size = new System.Drawing.Size(75, 23);

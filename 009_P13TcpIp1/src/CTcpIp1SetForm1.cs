@@ -38,13 +38,13 @@ namespace P13TcpIp1
 			if (!IPAddress.TryParse(textBoxIpAddress.Text.Trim(), out ipAddress))
 			{
 				// アドレスが正しくなければ閉じない
-				this.DialogResult = DialogResult.None;
 				return;
 			}
 			m_Set.IpAddress = ipAddress;
 			m_Set.TcpPort = (int)numericUpDownTcpPort.Value;
 			m_Set.TimeoutTime = (int)numericUpDownTimeout.Value;
 			m_Set.RetryCount = (int)numericUpDownRetry.Value;
+			this.DialogResult = DialogResult.OK;
 		}
 	}
 }
