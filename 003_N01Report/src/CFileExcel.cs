@@ -157,7 +157,15 @@ namespace N01Report
             // needs an array of at least 11×6.
             if (dataObject.GetLength(0) < (fileImagePage.Count + 1) || dataObject.GetLength(1) < (colMax + 1))
             {
-                dataObject = new object[fileImagePage.Count + 1, colMax + 1];
+                object[,] dataObjectNew = new object[Math.Max(dataObject.GetUpperBound(0) + 1, fileImagePage.Count + 1), Math.Max(dataObject.GetUpperBound(1) + 1, colMax + 1)];
+                for (int ixRow = dataObject.GetLowerBound(0); ixRow <= dataObject.GetUpperBound(0); ixRow++)
+                {
+                    for (int ixCol = dataObject.GetLowerBound(1); ixCol <= dataObject.GetUpperBound(1); ixCol++)
+                    {
+                        dataObjectNew[ixRow, ixCol] = dataObject[ixRow, ixCol];
+                    }
+                }
+                dataObject = dataObjectNew;
             }
 
             return (dataObject);
