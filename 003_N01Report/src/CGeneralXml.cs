@@ -800,18 +800,17 @@ namespace N01Report
 		}
 
 		/// <summary>
-		/// Splits the DateTime string into date (the first 10 characters) and time (from index 11).
-		/// This relies on the current culture's default format putting the date first, followed by
-		/// one separator.
+		/// Splits the DateTime into date (the current culture's short date) and time (the current
+		/// culture's long time), the two parts of its default string form.
 		/// </summary>
 		public void UpdateMeasuredDateTime(DateTime dateTime)
 		{
 			string text;
 
-			text = dateTime.ToString().Substring(0, 10);
+			text = dateTime.ToString("d");
 			ItemGroupList.MeasureInformationGA[GROUP1].ItemArray[CGA.GA04].DataList[0] = text;
 
-			text = dateTime.ToString().Substring(11);
+			text = dateTime.ToString("T");
 			ItemGroupList.MeasureInformationGA[GROUP1].ItemArray[CGA.GA05].DataList[0] = text;
 		}
 
