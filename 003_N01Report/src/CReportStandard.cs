@@ -121,7 +121,7 @@ namespace N01Report
             int maxCount = 1;
             foreach (CNwsReport.CItem item in itemGroup.ItemArray)
             {
-                maxCount = System.Math.Max(maxCount, item.EnableCount);
+                maxCount = IsEnableItem(item) ? System.Math.Max(maxCount, item.EnableCount) : maxCount;
             }
             // 複数比較用の番号(タイトルと同じ行)
             if (1 < maxCount)
