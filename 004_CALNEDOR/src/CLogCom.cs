@@ -95,7 +95,10 @@ namespace CALNEDOR
         public bool ComStart()
         {
             // タスクのセットアップ
-            CreateTaskData();
+            if (!IsAnyTaskRunning())
+            {
+                CreateTaskData();
+            }
 
             if (m_Logger.Vc.IsActCom)
             {
@@ -140,6 +143,25 @@ namespace CALNEDOR
                 }
             }
             return true;
+        }
+
+        /// <summary>
+        /// 実行中のタスクがあればtrue
+        /// </summary>
+        private bool IsAnyTaskRunning()
+        {
+            if (m_TaskData == null)
+            {
+                return false;
+            }
+            for (int tp = 0; tp < m_ActTaskCount; tp++)
+            {
+                if (m_TaskData[tp] != null && m_TaskData[tp].TaskId != TASKID_ERROR)
+                {
+                    return true;
+                }
+            }
+            return false;
         }
 
         /// <summary>
