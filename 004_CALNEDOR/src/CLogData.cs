@@ -305,7 +305,7 @@ namespace CALNEDOR
         public void AppendTitleLogDataForm(string buffer)
         {
             LogDataFormTitleBuffer += buffer + "\r\n";
-            if (m_LogDataForm != null)
+            if (m_LogDataForm != null && !m_LogDataForm.IsDisposed)
             {
                 m_LogDataForm.UpdateTitle();
             }
@@ -328,7 +328,7 @@ namespace CALNEDOR
                 m_LogDataFormRecordBufferCount++;
                 LogDataFormRecordBuffer += buffer + "\r\n";
             }
-            if (m_LogDataForm != null)
+            if (m_LogDataForm != null && !m_LogDataForm.IsDisposed)
             {
                 m_LogDataForm.UpdateRecord();
             }
@@ -373,7 +373,7 @@ namespace CALNEDOR
         /// </summary>
         public void UpdateStaisticsForm()
         {
-            if (m_StatisticsForm != null)
+            if (m_StatisticsForm != null && !m_StatisticsForm.IsDisposed)
             {
                 m_StatisticsForm.UpdateView();
             }
