@@ -546,11 +546,11 @@ namespace CALNEDOR
             switch (unit)
             {
                 case 0:
-                    stringBuffer = dateTime.ToString(DATETIME_FORM_MSEC);
+                    stringBuffer = dateTime.ToString(DATETIME_FORM_MSEC, System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 1:
                 default:
-                    stringBuffer = dateTime.ToString(DATETIME_FORM_SEC);
+                    stringBuffer = dateTime.ToString(DATETIME_FORM_SEC, System.Globalization.CultureInfo.InvariantCulture);
                     break;
             }
             return stringBuffer;
