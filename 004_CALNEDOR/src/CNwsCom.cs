@@ -568,9 +568,8 @@ namespace CALNEDOR
 			{
 				MRA02F2_LoggingMode = 0;
 			}
-			// Callers always get true here, whether or not the steps above succeeded; only
-			// MRA02F2_LoggingMode reflects whether they did.
-			return true;
+			// Callers get true only if all of the steps above succeeded.
+			return is_modbus_success;
 		}
 
 		/// <summary>
