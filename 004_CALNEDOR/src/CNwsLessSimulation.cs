@@ -340,15 +340,15 @@ namespace CALNEDOR
                             // On stop, all numbers up to the current one are treated as logged.
                             this.NwsComData.MRA0084_LoggingDataCount = this.NwsComData.MRA008A_LoggingCurrentNumber;
 
-                            this.DelayTimerLoggingStart.Start();
+                            this.DelayTimerLoggingStart.Restart();
                             break;
                         case 0:
                             break;
                     }
 
-                    // Any logging command, including 0, restarts the sensor-ready timing. Start
-                    // does not reset elapsed time, so repeated commands keep adding to it.
-                    this.DelayTimerSensorReady.Start();
+                    // Any logging command, including 0, restarts the sensor-ready timing. Restart
+                    // resets elapsed time, so each command is timed from zero.
+                    this.DelayTimerSensorReady.Restart();
 
                     break;
                 case 0x02FE: // MRA02FE_LOGGING_READ_NUMBER
