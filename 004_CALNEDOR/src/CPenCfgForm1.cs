@@ -518,7 +518,7 @@ namespace CALNEDOR
                 // Remove(4) throws when the text is shorter than four characters, so only leaf
                 // nodes built by treeView1AddNodes are expected here.
                 var check = Int32.TryParse(treeNode.Text.Remove(4), out itemNum);
-                if (0 <= itemNum && itemNum <= m_Cfg.Logger.Vc.ItemNameNumMax)
+                if (check && 0 <= itemNum && itemNum <= m_Cfg.Logger.Vc.ItemNameNumMax)
                 {
                     if (m_Cfg.Logger.Vc.ItemName[itemNum] != " ")
                     {
