@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 
 
 namespace CALNEDOR
@@ -51,7 +52,7 @@ namespace CALNEDOR
 		//	基準線を作成する
 		public bool	CreateDataRangeLine()
 		{
-			if( this.DataRangeSetting == null )
+			if( this.DataRangeSetting == null || this.DataRangeSetting.Time.Count == 0 )
 			{
 				return( false );
 			}
@@ -206,9 +207,9 @@ namespace CALNEDOR
 
 				for( int i = 0; i < dataRange.Count; i++ )
 				{
-					// Numbers are written in the current culture format, which LoadFile parses
+					// Numbers are written in the invariant culture format, which LoadFile parses
 					// back with the same culture.
-					writer.WriteLine( i + "," + dataRange.Time[i] + "," + dataRange.LowHigh[CDataRange.INDEX0_LOW][i] + "," + dataRange.LowHigh[CDataRange.INDEX1_HIGH][i] );
+					writer.WriteLine( i + "," + dataRange.Time[i].ToString( CultureInfo.InvariantCulture ) + "," + dataRange.LowHigh[CDataRange.INDEX0_LOW][i].ToString( CultureInfo.InvariantCulture ) + "," + dataRange.LowHigh[CDataRange.INDEX1_HIGH][i].ToString( CultureInfo.InvariantCulture ) );
 				}
 
 				result	= true;
@@ -245,7 +246,10 @@ namespace CALNEDOR
 			CreateLineFilePathAndName( this.SettingFilePathAndName );
 			if( File.Exists( this.LineFilePathAndName ) == false )
 			{
-				CreateDataRangeLine();
+				if( CreateDataRangeLine() == false )
+				{
+					return( false );
+				}
 				return( SaveLineFile() );
 			}
 			else
@@ -341,13 +345,13 @@ namespace CALNEDOR
 
 						// An unparsable field becomes 0 instead of failing the load; a row with
 						// fewer than four fields throws and fails the whole load.
-						double.TryParse( parameter[1], out value );
+						double.TryParse( parameter[1], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value );
 						dataRange.Time.Add( value );
 
-						double.TryParse( parameter[2], out value );
+						double.TryParse( parameter[2], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value );
 						dataRange.LowHigh[CDataRange.INDEX0_LOW].Add( value );
 						
-						double.TryParse( parameter[3], out value );
+						double.TryParse( parameter[3], NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out value );
 						dataRange.LowHigh[CDataRange.INDEX1_HIGH].Add( value );
 
 						dataRange.Count++;
