@@ -438,9 +438,9 @@ namespace CALNEDOR
 
 			//平均値 計算
 			SumCount++;
-			// Sum is a double but passes through float here, so it keeps only float precision and
-			// rounding builds up over long runs.
-			Sum = (float)((decimal)Sum + (decimal)current);
+			// Sum is added in decimal and stored back as a double, keeping double precision over
+			// long runs.
+			Sum = (double)((decimal)Sum + (decimal)current);
 			if (!IsWaitInitialAverage)
 			{
 				// For example, after samples 2, 4 and 6, Sum is 12 and SumCount is 3, so Average
