@@ -73,6 +73,10 @@ namespace CALNEDOR
             dataGridView1.Columns[COL8_SUM].ReadOnly = true;
             dataGridView1.Columns.Add("", m_LogData.Logger.Prop.GetStatisticsText(CXmlLogProp.STATISTICS.AVERAGE));
             dataGridView1.Columns[COL9_AVERAGE].ReadOnly = true;
+            foreach (DataGridViewColumn col in dataGridView1.Columns)
+            {
+                col.SortMode = DataGridViewColumnSortMode.NotSortable;
+            }
 
             // One row per pen, with the pen index in column 0; the row index therefore doubles as
             // the index into m_LogData.Statistics.
