@@ -490,7 +490,7 @@ namespace CALNEDOR
 											{
 												dData = CCfg.GetMinDP( Graph[iGrNum].Y2RangeDP );
 											}
-											else if ( 5000 < ( long )( dData * CCfg.GetGainDP( Graph[iGrNum].Y2RangeDP ) ) )
+											else if ( 5000 < dData )
 											{
 												dData = 5000;
 											}
