@@ -224,7 +224,7 @@ namespace CALNEDOR
                         // steeper than it.
                         if(judgeRatio < 0.0)
                         {
-                            if (judgeDataYHigh - dataListYLow[penNumber] < judgeRatio)
+                            if ((judgeDataYHigh - dataListYLow[penNumber]) / this.ViewMainFrame.BasicOperation.JudgeTime < judgeRatio)
                             {
                                 minimumTargetStartNumber = targetStartNumber;
                                 break;
@@ -232,7 +232,7 @@ namespace CALNEDOR
                         }
                         else
                         {
-                            if (judgeRatio < judgeDataYHigh - dataListYLow[penNumber])
+                            if (judgeRatio < (judgeDataYHigh - dataListYLow[penNumber]) / this.ViewMainFrame.BasicOperation.JudgeTime)
                             {
                                 minimumTargetStartNumber = targetStartNumber;
                                 break;
