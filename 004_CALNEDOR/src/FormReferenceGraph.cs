@@ -116,10 +116,10 @@ namespace CALNEDOR
             // two series in this same order, so series index and pen index match.
             PenCount = 2;
             PenNum = new int[PenCount];
-            // Both entries point at pen definition 0, so the colour handling in SetSeriesAutoColor
-            // reads and writes the first pen definition for both series.
-            PenNum[0] = 0;      //エリア下限アイテム34
-            PenNum[1] = 0;      //エリア上限アイテム35
+            // Each entry points at the pen definition used by its series, so the colour handling
+            // in SetSeriesAutoColor reads and writes the matching pen definition.
+            PenNum[0] = Array.IndexOf(ViewMainFrame.Logger.Cfg.PenCfg.Pen, GetPenAreaLow());      //エリア下限アイテム34
+            PenNum[1] = Array.IndexOf(ViewMainFrame.Logger.Cfg.PenCfg.Pen, GetPenAreaHigh());      //エリア上限アイテム35
 
             // The series must exist before colours are applied and before the loop below indexes
             // them.
@@ -362,9 +362,10 @@ namespace CALNEDOR
                 // meaningful.
                 DateTime X0Time = new DateTime(2000, 1, 1);
                 // The X span is the record count times CycleTime, truncated to whole seconds; e.g.
-                // 600 records at a cycle time of 0.5 gives 300 seconds. With a cycle time in
-                // milliseconds this span does not match the seconds that ChangeAxis assumes.
-                DateTime XMaxTime = X0Time + new TimeSpan(0, 0, (int)(ChartDataY1.DataList.Count * ViewMainFrame.Logger.Cfg.LogCfg.CycleTime));
+                // 600 records at a cycle time of 0.5 gives 300 seconds. A cycle time in
+                // milliseconds is converted to seconds first, as in ChangeAxis.
+                double cycleSec = (ViewMainFrame.Logger.Cfg.LogCfg.CycleTimeUnit == 0) ? ViewMainFrame.Logger.Cfg.LogCfg.CycleTime / 1000.0 : ViewMainFrame.Logger.Cfg.LogCfg.CycleTime;
+                DateTime XMaxTime = X0Time + new TimeSpan(0, 0, (int)(ChartDataY1.DataList.Count * cycleSec));
                 this.chart1.ChartAreas[0].AxisX.Minimum = X0Time.ToOADate();
                 this.chart1.ChartAreas[0].AxisX.Maximum = XMaxTime.ToOADate();
                 for (int pen = 0; pen < PenCount; pen++)
