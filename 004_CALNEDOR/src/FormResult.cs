@@ -155,9 +155,11 @@ namespace CALNEDOR
             decimal maxUpperDistance = decimal.MinValue;
             decimal minUpperDistance = decimal.MaxValue;
             decimal averageDistanceU = 0;
+            Int32 numAverageU = 0;
             decimal maxLowerDistance = decimal.MinValue;
             decimal minLowerDistance = decimal.MaxValue;
             decimal averageDistanceL = 0;
+            Int32 numAverageL = 0;
             Int32 allLowerErrorToral = 0;
 
             // Columns are cleared as well as rows, because the column count depends on the current
@@ -235,7 +237,7 @@ namespace CALNEDOR
                 // 上限のマージン
                 // 最小
                 dataGridView1[column, ROW3_MINIMUM_MARGIN_TO_UPPER].Value = GetStringData(oJudgementDetailH.MinimumDifference);
-                if ((decimal)oJudgementDetailH.MinimumDifference < minUpperDistance)
+                if (HasValue(oJudgementDetailH.MinimumDifference) && ((decimal)oJudgementDetailH.MinimumDifference < minUpperDistance))
                 {
                     minUpperDistance = (decimal)oJudgementDetailH.MinimumDifference;
                 }
@@ -243,26 +245,34 @@ namespace CALNEDOR
                 dataGridView1[column, ROW4_AVERAGE_MARGIN_TO_UPPER].Value = GetStringData(oJudgementDetailH.AverageDfference);
                 // This is a running sum of the per-channel averages. It is divided afterwards for
                 // the All ch. column.
-                averageDistanceU = decimal.Add(averageDistanceU, (decimal)oJudgementDetailH.AverageDfference);
+                if (HasValue(oJudgementDetailH.AverageDfference))
+                {
+                    averageDistanceU = decimal.Add(averageDistanceU, (decimal)oJudgementDetailH.AverageDfference);
+                    numAverageU++;
+                }
                 // 最大
                 dataGridView1[column, ROW5_MAXIMUM_MARGIN_TO_UPPER].Value = GetStringData(oJudgementDetailH.MaximumDifference);
-                if (maxUpperDistance < (decimal)oJudgementDetailH.MaximumDifference)
+                if (HasValue(oJudgementDetailH.MaximumDifference) && (maxUpperDistance < (decimal)oJudgementDetailH.MaximumDifference))
                 {
                     maxUpperDistance = (decimal)oJudgementDetailH.MaximumDifference;
                 }
                 // 下限のマージン
                 // 最大
                 dataGridView1[column, ROW6_MAXIMUM_MARGIN_TO_LOWER].Value = GetStringData(oJudgementDetailL.MaximumDifference);
-                if (maxLowerDistance < (decimal)oJudgementDetailL.MaximumDifference)
+                if (HasValue(oJudgementDetailL.MaximumDifference) && (maxLowerDistance < (decimal)oJudgementDetailL.MaximumDifference))
                 {
                     maxLowerDistance = (decimal)oJudgementDetailL.MaximumDifference;
                 }
                 // 平均
                 dataGridView1[column, ROW7_AVERAGE_MARGIN_TO_LOWER].Value = GetStringData(oJudgementDetailL.AverageDfference);
-                averageDistanceL = decimal.Add(averageDistanceL, (decimal)oJudgementDetailL.AverageDfference);
+                if (HasValue(oJudgementDetailL.AverageDfference))
+                {
+                    averageDistanceL = decimal.Add(averageDistanceL, (decimal)oJudgementDetailL.AverageDfference);
+                    numAverageL++;
+                }
                 // 最小
                 dataGridView1[column, ROW8_MINIMUM_MARGIN_TO_LOWER].Value = GetStringData(oJudgementDetailL.MinimumDifference);
-                if ((decimal)oJudgementDetailL.MinimumDifference < minLowerDistance)
+                if (HasValue(oJudgementDetailL.MinimumDifference) && ((decimal)oJudgementDetailL.MinimumDifference < minLowerDistance))
                 {
                     minLowerDistance = (decimal)oJudgementDetailL.MinimumDifference;
                 }
@@ -281,13 +291,13 @@ namespace CALNEDOR
             // 最小
             dataGridView1[COLUMN2_ALL_CHANNEL, ROW3_MINIMUM_MARGIN_TO_UPPER].Value = minUpperDistance.ToString("f2");
             // 平均
-            dataGridView1[COLUMN2_ALL_CHANNEL, ROW4_AVERAGE_MARGIN_TO_UPPER].Value = (averageDistanceU / (decimal)numChannel).ToString("f2");
+            dataGridView1[COLUMN2_ALL_CHANNEL, ROW4_AVERAGE_MARGIN_TO_UPPER].Value = (averageDistanceU / (decimal)Math.Max(1, numAverageU)).ToString("f2");
             // 最大
             dataGridView1[COLUMN2_ALL_CHANNEL, ROW5_MAXIMUM_MARGIN_TO_UPPER].Value = maxUpperDistance.ToString("f2");
             // 最大
             dataGridView1[COLUMN2_ALL_CHANNEL, ROW6_MAXIMUM_MARGIN_TO_LOWER].Value = maxLowerDistance.ToString("f2");
             // 平均
-            dataGridView1[COLUMN2_ALL_CHANNEL, ROW7_AVERAGE_MARGIN_TO_LOWER].Value = (averageDistanceL / (decimal)numChannel).ToString("f2");
+            dataGridView1[COLUMN2_ALL_CHANNEL, ROW7_AVERAGE_MARGIN_TO_LOWER].Value = (averageDistanceL / (decimal)Math.Max(1, numAverageL)).ToString("f2");
             // 最小
             dataGridView1[COLUMN2_ALL_CHANNEL, ROW8_MINIMUM_MARGIN_TO_LOWER].Value = minLowerDistance.ToString("f2");
             // エラー個数
@@ -326,6 +336,14 @@ namespace CALNEDOR
             return strBuf;
         }
 
+        /// <summary>値の有無を判定します。</summary>
+        /// <param name="data">double</param>
+        /// <returns>値があれば true</returns>
+        private bool HasValue(double data)
+        {
+            return (data != double.MaxValue) && (data != double.MinValue);
+        }
+
         /// <summary>背景色を更新します。</summary>
         private void UpdateColor()
         {
@@ -338,7 +356,7 @@ namespace CALNEDOR
                     double intBuf;
                     // When parsing fails, the value is left at 0, so "-" and title text never turn
                     // yellow.
-                    double.TryParse(dataGridView1.Rows[iRow].Cells[iColumn].Value.ToString(), out intBuf);
+                    double.TryParse(Convert.ToString(dataGridView1.Rows[iRow].Cells[iColumn].Value), out intBuf);
                     switch (iRow)
                     {
                         // A count row is highlighted when any reading fell outside the line.
