@@ -2752,9 +2752,9 @@ namespace P03VC1
                     {
                         break;
                     }
-                    // Unlike the RTU version, the cell is not checked for null before reading
+                    // As in the RTU version, the cell is checked for null before reading
                     // ControllerItemNum.
-                    if (m_Vc.Data[itemNum, chNum].ControllerItemNum == -1)
+                    if (m_Vc.Data[itemNum, chNum] == null || m_Vc.Data[itemNum, chNum].ControllerItemNum == -1)
                     {
                         break;
                     }
@@ -2825,7 +2825,7 @@ namespace P03VC1
                     {
                         break;
                     }
-                    if (m_Vc.Data[itemNum, ch].ControllerItemNum == -1)
+                    if (m_Vc.Data[itemNum, ch] == null || m_Vc.Data[itemNum, ch].ControllerItemNum == -1)
                     {
                         break;
                     }
@@ -2946,7 +2946,7 @@ namespace P03VC1
                         break;
                     }
 
-                    if (m_Vc.Data[itemNum, chNum].ControllerItemNum == -1)
+                    if (m_Vc.Data[itemNum, chNum] == null || m_Vc.Data[itemNum, chNum].ControllerItemNum == -1)
                     {
                         break;
                     }
@@ -3032,7 +3032,7 @@ namespace P03VC1
                     {
                         break;
                     }
-                    if (m_Vc.Data[itemNum, ch].ControllerItemNum == -1)
+                    if (m_Vc.Data[itemNum, ch] == null || m_Vc.Data[itemNum, ch].ControllerItemNum == -1)
                     {
                         break;
                     }
