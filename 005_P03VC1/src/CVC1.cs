@@ -943,7 +943,7 @@ namespace P03VC1
                     m_dialogbox0.CUpDate(Data[m_itemNo, m_dispChNo].Str);
                     return;
                 }
-                if (0 < m_DialogNo && m_DialogNo < DISP_INFO2_COMBOBOX_MAX)
+                if (0 < m_DialogNo && m_DialogNo <= DISP_INFO2_COMBOBOX_MAX)
                 {
                     // Combo cells are refreshed as decimal text.
                     m_dialogboxCombo.CUpDate(Int32.Parse(Data[m_itemNo, m_dispChNo].Str));
