@@ -394,6 +394,11 @@ namespace P12ModbusTcp1
 
             // 読込み値を取得
             TcpIp.RecMessage(TcpIp.RecBuffer[8]);
+            if (TcpIp.Stat.IsCompleted == false)
+            {
+                this.Result = RESULT7_RECERR;
+                return;
+            }
             // This runs after the second RecMessage has read RecBuffer[8] bytes, and it reads the
             // values from RecBuffer index 0 onward. It depends on that second receive placing the
             // data at the start of the buffer.
@@ -607,6 +612,12 @@ namespace P12ModbusTcp1
             // 通信できる状態でなければ待機
             if ((this.m_TcpIp == null) || (this.m_TcpIp.Stat.IsActCom == false))
             {
+                return;
+            }
+
+            if (MAX_WRITDATA_NUM < this.DataLen)
+            {
+                this.Result = RESULT5_TEXTERR;
                 return;
             }
 
