@@ -613,10 +613,9 @@ namespace P20VcFileIo1
 
 					m_ListCntInitialItem.Add(ctItem);
 				}
-				// This descends with the page-node reader rather than the initial reader. As a
-				// result, Item elements nested deeper than one level are not added to
+				// Recursion into every child, so nested Item elements are also added to
 				// m_ListCntInitialItem.
-				RecursiveReadCntPageNode(stNextNode);
+				RecursiveReadCntInitialNode(stNextNode);
 			}
 		}
 
