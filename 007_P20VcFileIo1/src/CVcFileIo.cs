@@ -183,11 +183,11 @@ namespace P20VcFileIo1
 
             if (VcName == "BWTempProfile")
             {
-                // This profile name gets arrays sized to the model items alone, so any select
-                // items appended below would run past the end of these arrays.
-                vc.ItemName = new string[iModelItemNum];
-                vc.IsItemNameOnline = new bool[iModelItemNum];
-                vc.ModelNo = new int[iModelItemNum];
+                // This profile name gets arrays sized to the model items plus the select items
+                // appended below.
+                vc.ItemName = new string[iModelItemNum + m_listVcSelectItem.Count];
+                vc.IsItemNameOnline = new bool[iModelItemNum + m_listVcSelectItem.Count];
+                vc.ModelNo = new int[iModelItemNum + m_listVcSelectItem.Count];
             }
             else if (VcConfig.SpcUse)
             {
@@ -426,17 +426,17 @@ namespace P20VcFileIo1
             }
             foreach (CVcSelectItem selItem in m_listVcSelectItem)
             {
-                // FindIndex returns -1 when no model matches, and the indexing that follows would
-                // then throw.
+                // FindIndex returns -1 when no model matches. Such a row gets disabled cells with
+                // no controller item.
                 int iModelNo = m_listVcModel.FindIndex(model => model.TypeId == selItem.TypeId);
-                int iItemNo = GetItemNo(selItem.m_strId, m_listVcModel[iModelNo]);
+                int iItemNo = iModelNo < 0 ? -1 : GetItemNo(selItem.m_strId, m_listVcModel[iModelNo]);
                 iCh = 0;
                 // Select items span every column up to m_iChMax, while model items only fill their
                 // own model's channel count. The remaining cells of a model item row stay null.
                 for (int iChNum = 0; iChNum < m_iChMax; iChNum++)
                 {
                     CData cdata = new CData();
-                    SetCData(cdata, selItem, iItemNo, m_listVcModel[iModelNo], iChNum, false);
+                    SetCData(cdata, selItem, iItemNo, iModelNo < 0 ? null : m_listVcModel[iModelNo], iChNum, false);
                     vc.Data[iItemNum, iCh] = cdata;
                     iCh++;
                 }
@@ -571,8 +571,7 @@ namespace P20VcFileIo1
             {
                 selItem.WriteVcProfile(doc, selectRoot);
             }
-            // A failed save is swallowed and true is still returned, so callers cannot tell
-            // whether the file was written.
+            // A failed save returns false, so callers can tell whether the file was written.
             try
             {
                 //保存 
@@ -580,6 +579,7 @@ namespace P20VcFileIo1
             }
             catch
             {
+                return false;
             }
 
             return true;
