@@ -253,7 +253,7 @@ namespace P20VcFileIo1
 
         /// <summary>
         /// The defaults apply whenever a profile lacks a value and parsing does not overwrite it. A
-        /// failed TryParse overwrites them with zero or null.
+        /// failed int TryParse overwrites them with zero; a failed IP parse keeps the previous address.
         /// </summary>
         public CVcConfig()
         {
@@ -638,9 +638,12 @@ namespace P20VcFileIo1
                 // 属性を指定して値を獲得
                 strPath = "IP";
                 attribute = (XmlAttribute)collection.GetNamedItem(strPath);
-                // When parsing fails, m_IpAddress becomes null, and the later ToString in
-                // WriteVcProfile would then throw.
-                System.Net.IPAddress.TryParse(attribute.Value,out m_IpAddress);
+                // When parsing fails, m_IpAddress keeps its previous value.
+                System.Net.IPAddress ipAddress;
+                if (System.Net.IPAddress.TryParse(attribute.Value, out ipAddress))
+                {
+                    m_IpAddress = ipAddress;
+                }
 
 
                 // ConfigAtr4 reuses the attribute names TimeOut, Retry and MonBufferSize from
