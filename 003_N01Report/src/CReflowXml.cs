@@ -331,16 +331,13 @@ namespace N01Report
         }
 
         /// <summary>
-        /// The date and time are split by character position in the culture-dependent ToString()
-        /// text. This split assumes a date part exactly 10 characters long, for example
-        /// "yyyy/MM/dd", followed by one separator, so the time starts at index 11. A different
-        /// culture format moves these positions. A string shorter than 11 characters makes
-        /// Substring throw.
+        /// Splits the DateTime into date (the current culture's short date) and time (the current
+        /// culture's long time), the two parts of its default string form.
         /// </summary>
         public void UpdateMeasuredDateTime(DateTime dateTime)
         {
-            ItemGroupList.MeasureInformationRA[0].ItemArray[CRA.RA04].DataList[0] = dateTime.ToString().Substring(0, 10);
-            ItemGroupList.MeasureInformationRA[0].ItemArray[CRA.RA05].DataList[0] = dateTime.ToString().Substring(11);
+            ItemGroupList.MeasureInformationRA[0].ItemArray[CRA.RA04].DataList[0] = dateTime.ToString("d");
+            ItemGroupList.MeasureInformationRA[0].ItemArray[CRA.RA05].DataList[0] = dateTime.ToString("T");
         }
 
         //--------------
