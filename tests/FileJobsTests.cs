@@ -76,6 +76,10 @@ namespace CALNEDOR.Tests
                 Get<NumericUpDown>(graph, "numericUpDown12").Value = 60;
                 Assert.Equal(0, main.BasicOperation.TargetStartNumber);
                 Assert.Equal("NG", Judgement(main));
+                // 8 degrees within 2 samples: CH6 gains 7.5 over samples 28..30 and 8.5 over 29..31.
+                Get<NumericUpDown>(graph, "numericUpDown11").Value = 8;
+                Get<NumericUpDown>(graph, "numericUpDown12").Value = 2;
+                Assert.Equal(29, main.BasicOperation.TargetStartNumber);
             }
         }
 
@@ -98,6 +102,7 @@ namespace CALNEDOR.Tests
                 Assert.Equal("22.5", ch1[6].Value.ToString());
                 Assert.Equal("165", ch1[7].Value.ToString());
                 Assert.Equal(Enumerable.Range(0, 300).Average(t => Math.Round(Middle(t) - 5, 1)), double.Parse(ch1[9].Value.ToString()), 3);
+                Assert.Equal(Enumerable.Range(0, 300).Sum(t => (decimal)Math.Round(Middle(t) - 5, 1)).ToString("f4"), ch1[8].Value.ToString());
 
                 List<string[]> rows = null;
                 using (new DialogWatcher(form =>
@@ -113,6 +118,11 @@ namespace CALNEDOR.Tests
                 }
                 // Row 1: out of range in total, for all channels and ch1..ch6.
                 Assert.Equal(new[] { "11", "0", "0", "0", "0", "0", "11" }, rows[1].Skip(2).ToArray());
+                // Rows 4 and 7: the average margins, all channels being the mean of ch1..ch6.
+                foreach (int row in new[] { 4, 7 })
+                {
+                    Assert.Equal(rows[row].Skip(3).Average(double.Parse), double.Parse(rows[row][2]), 0.01);
+                }
             }
         }
 
