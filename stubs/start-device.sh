@@ -47,7 +47,7 @@ done
 
 mkdir -p "$STUBS/bin" "$RUN"
 
-# The pty shim (comms.md Appendix A)
+# The pty shim (stubs/ptyshim.c): lets Mono open a pty as a serial port
 SHIM=$STUBS/bin/libptyshim.so
 if [ ! -f "$SHIM" ] || [ "$STUBS/ptyshim.c" -nt "$SHIM" ]; then
 	gcc -shared -fPIC -o "$SHIM" "$STUBS/ptyshim.c" -ldl
