@@ -441,9 +441,9 @@ namespace CALNEDOR
 											{
 												dData = CCfg.GetMinDP( Graph[iGrNum].YRangeDP );
 											}
-											else if ( 5000 < dData )
+											else if ( CCfg.INTERVAL_MAX < dData )
 											{
-												dData = 5000;
+												dData = CCfg.INTERVAL_MAX;
 											}
 											Graph[iGrNum].YRangeMajorGridInterval = dData;
 											int.TryParse( ( ( XmlElement )nd ).GetAttribute( "MajorGridLineType" ), out no );
@@ -490,9 +490,9 @@ namespace CALNEDOR
 											{
 												dData = CCfg.GetMinDP( Graph[iGrNum].Y2RangeDP );
 											}
-											else if ( 5000 < dData )
+											else if ( CCfg.INTERVAL_MAX < dData )
 											{
-												dData = 5000;
+												dData = CCfg.INTERVAL_MAX;
 											}
 											Graph[iGrNum].Y2RangeMajorGridInterval = dData;
 											int.TryParse( ( ( XmlElement )nd ).GetAttribute( "MajorGridLineType" ), out no );
