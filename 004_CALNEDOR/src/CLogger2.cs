@@ -258,13 +258,13 @@ namespace CALNEDOR {
 		}
 
 		/// <summary>
-		/// The wireless protocol is used if any configured pen's item id in CType[0] equals 144;
+		/// The wireless protocol is used if any configured pen's item id in CType[0] is the logging data register (0x0090);
 		/// with no pens, the generic link is used.
 		/// </summary>
 		private bool GetIsUseNwsCom() {
 			bool flag = false;
 			for (int i = 0; i < this.Cfg.PenCfg.PenCount; i++) {
-				if (this.Vc.CType[0].ValId[this.Cfg.PenCfg.Pen[i].ItemNum] == 144) {
+				if (this.Vc.CType[0].ValId[this.Cfg.PenCfg.Pen[i].ItemNum] == CNwsCom.REGISTER0090_LOGGING_DATA) {
 					flag = true;
 					break;
 				}
@@ -618,10 +618,10 @@ namespace CALNEDOR {
 				int itemNum = item.ItemNum;
 				// Item 34 and item 35 pens are reference lines. They take the low or high bound
 				// rather than a measured value.
-				if (itemNum == 34) {
+				if (itemNum == CVCFile.CPROFILE_ITEM_NUM_AREA_LOW) {
 					this.Vc.Data[item.ItemNum, item.ChNum].Str = this.GetLow(item, loggingNumber);
 				}
-				else if (itemNum != 35) {
+				else if (itemNum != CVCFile.CPROFILE_ITEM_NUM_AREA_HIGH) {
 					if (!this.IsReferenceLinePen(item.GraphNum, i) && 0 < this.NwsCom.MRA0022_DecimalPoint[item.ChNum].Data) {
 						str = string.Concat("f", this.NwsCom.MRA0022_DecimalPoint[item.ChNum].Data);
 					}
@@ -781,7 +781,7 @@ namespace CALNEDOR {
 			// Reads the pen through the main frame's logger, not this instance's Cfg.
 			CPen pen = this.ViewMainFrame.Logger.Cfg.PenCfg.Pen[penNumber];
 			if (pen.GraphNum == graphNumber) {
-				if (pen.ItemNum == 34 || pen.ItemNum == 35) {
+				if (pen.ItemNum == CVCFile.CPROFILE_ITEM_NUM_AREA_LOW || pen.ItemNum == CVCFile.CPROFILE_ITEM_NUM_AREA_HIGH) {
 					return true;
 				}
 			}
@@ -791,7 +791,7 @@ namespace CALNEDOR {
 		public int GetPenNumberReferenceLineLow(int graphNumber) {
 			for (int i = 0; i < this.ViewMainFrame.Logger.Cfg.PenCfg.PenCount; i++) {
 				CPen pen = this.ViewMainFrame.Logger.Cfg.PenCfg.Pen[i];
-				if (pen.GraphNum == graphNumber && pen.ItemNum == 34) {
+				if (pen.GraphNum == graphNumber && pen.ItemNum == CVCFile.CPROFILE_ITEM_NUM_AREA_LOW) {
 					return i;
 				}
 			}
@@ -801,7 +801,7 @@ namespace CALNEDOR {
 		public int GetPenNumberReferenceLineHigh(int graphNumber) {
 			for (int i = 0; i < this.ViewMainFrame.Logger.Cfg.PenCfg.PenCount; i++) {
 				CPen pen = this.ViewMainFrame.Logger.Cfg.PenCfg.Pen[i];
-				if (pen.GraphNum == graphNumber && pen.ItemNum == 35) {
+				if (pen.GraphNum == graphNumber && pen.ItemNum == CVCFile.CPROFILE_ITEM_NUM_AREA_HIGH) {
 					return i;
 				}
 			}

@@ -94,8 +94,8 @@ namespace CALNEDOR
         {
             foreach (CPen pen in penArray)
             {
-                if ((pen.ItemNum == 34) ||
-                    (pen.ItemNum == 35))
+                if ((pen.ItemNum == CVCFile.CPROFILE_ITEM_NUM_AREA_LOW) ||
+                    (pen.ItemNum == CVCFile.CPROFILE_ITEM_NUM_AREA_HIGH))
                 {
                     pen.IsDisplayEnable = BasicOperation.IsEnableReferenceLineJudgement;
                 }

@@ -538,7 +538,7 @@ namespace CALNEDOR
             // draw from the same pen definition.
             foreach (CPen pen in ViewMainFrame.Logger.Cfg.PenCfg.Pen)
             {
-                if (pen.ItemNum == 34)
+                if (pen.ItemNum == CVCFile.CPROFILE_ITEM_NUM_AREA_LOW)
                 {
                     return pen;
                 }
@@ -553,7 +553,7 @@ namespace CALNEDOR
         {
             foreach (CPen pen in ViewMainFrame.Logger.Cfg.PenCfg.Pen)
             {
-                if (pen.ItemNum == 35)
+                if (pen.ItemNum == CVCFile.CPROFILE_ITEM_NUM_AREA_HIGH)
                 {
                     return pen;
                 }
