@@ -470,7 +470,7 @@ namespace CALNEDOR
                 {
                     penNum[this.PenCount] = num;
                     this.PenCount++;
-                    if (200 <= this.PenCount)
+                    if (CGraph.PEN_COUNT_LIM <= this.PenCount)
                     {
                         break;
                     }
@@ -526,11 +526,11 @@ namespace CALNEDOR
                 // Axis numbers other than 2 fall back to the primary Y axis.
                 switch (this.GraphCfg.PenCfg.Pen[this.PenNum[iCount]].AxisNum)
                 {
-                    case 1:
+                    case CPen.AXIS_NUM_1:
                     default:
                         this.chart1.Series[iCount].YAxisType = AxisType.Primary;
                         break;
-                    case 2:
+                    case CPen.AXIS_NUM_2:
                         this.chart1.Series[iCount].YAxisType = AxisType.Secondary;
                         Axis2 = true;
                         break;
@@ -557,21 +557,21 @@ namespace CALNEDOR
             int unit = this.GraphCfg.ViewCfg.Graph[this.GraphNum].XRangeUnit;
             switch (unit)
             {
-                case 0:
+                case CGraph.X_RANGE_UNIT_0_SEC:
                     // xRange is turned into seconds. Units other than 0, 2 and 3 are treated as
                     // minutes. For example, 10 minutes gives 600 seconds.
                     this.TimeWidth = new TimeSpan(0, 0, (int)xRange);
                     break;
-                case 1:
+                case CGraph.X_RANGE_UNIT_1_MINUTE:
                 default:
                     this.TimeWidth = new TimeSpan(0, (int)xRange, 0);
                     xRange *= 60;
                     break;
-                case 2:
+                case CGraph.X_RANGE_UNIT_2_HOUR:
                     this.TimeWidth = new TimeSpan((int)xRange, 0, 0);
                     xRange *= 3600;
                     break;
-                case 3:
+                case CGraph.X_RANGE_UNIT_3_DAY:
                     // The TimeSpan for days is built from hours, so fractional days are truncated
                     // at the hour. For example, 1.5 days gives 36 hours.
                     this.TimeWidth = new TimeSpan((int)(xRange * 24), 0, 0);
@@ -586,7 +586,7 @@ namespace CALNEDOR
                     // Unit 0 means the cycle time is in milliseconds. Seconds are converted to a
                     // sample count, for example 600 s at a 500 ms cycle gives 1200 samples. Any
                     // other unit divides seconds directly.
-                    xRange = (float)(xRange * 1000 / this.GraphCfg.LogCfg.CycleTime);
+                    xRange = xRange * 1000 / this.GraphCfg.LogCfg.CycleTime;
                     break;
                 default:
                     xRange /= this.GraphCfg.LogCfg.CycleTime;
@@ -604,15 +604,15 @@ namespace CALNEDOR
             {
                 // Modes 0 and 1 both clear the limits to NaN, which lets the chart scale the axis
                 // automatically.
-                case 0: //auto
-                case 1:
+                case CGraph.MODE_0_NONE: //auto
+                case CGraph.MODE_1_AUTO:
                 default:
                     this.chart1.ChartAreas[0].AxisY.Minimum = double.NaN;
                     this.chart1.ChartAreas[0].AxisY.Maximum = double.NaN;
                     this.chart1.ChartAreas[0].AxisY.LabelStyle.Format = "";
                     break;
 
-                case 2: //manual
+                case CGraph.MODE_2_FIX: //manual
                     this.chart1.ChartAreas[0].AxisY.Minimum = this.GraphCfg.ViewCfg.Graph[this.GraphNum].YRangeLow;
                     this.chart1.ChartAreas[0].AxisY.Maximum = this.GraphCfg.ViewCfg.Graph[this.GraphNum].YRangeHigh;
                     switch (this.GraphCfg.ViewCfg.Graph[this.GraphNum].YRangeDP)
@@ -640,15 +640,15 @@ namespace CALNEDOR
 
             switch (this.GraphCfg.ViewCfg.Graph[this.GraphNum].Y2RangeMode)
             {
-                case 0: //auto
-                case 1:
+                case CGraph.MODE_0_NONE: //auto
+                case CGraph.MODE_1_AUTO:
                 default:
                     this.chart1.ChartAreas[0].AxisY2.Minimum = double.NaN;
                     this.chart1.ChartAreas[0].AxisY2.Maximum = double.NaN;
                     this.chart1.ChartAreas[0].AxisY2.LabelStyle.Format = "";
                     break;
 
-                case 2: //manual
+                case CGraph.MODE_2_FIX: //manual
                     this.chart1.ChartAreas[0].AxisY2.Minimum = this.GraphCfg.ViewCfg.Graph[this.GraphNum].Y2RangeLow;
                     this.chart1.ChartAreas[0].AxisY2.Maximum = this.GraphCfg.ViewCfg.Graph[this.GraphNum].Y2RangeHigh;
                     switch (this.GraphCfg.ViewCfg.Graph[this.GraphNum].Y2RangeDP)
@@ -676,14 +676,14 @@ namespace CALNEDOR
             // 目盛線の設定
             switch (this.GraphCfg.ViewCfg.Graph[this.GraphNum].YRangeMajorGridMode)
             {
-                case 0:
+                case CGraph.MODE_0_NONE:
                 default:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY.MajorTickMark.Interval = double.NaN;
                     this.chart1.ChartAreas[0].AxisY.LabelStyle.Interval = double.NaN;
                     break;
 
-                case 1:
+                case CGraph.MODE_1_AUTO:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.Enabled = true;
                     this.chart1.ChartAreas[0].AxisY.IntervalAutoMode = IntervalAutoMode.FixedCount;
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.Interval = double.NaN;
@@ -691,7 +691,7 @@ namespace CALNEDOR
                     this.chart1.ChartAreas[0].AxisY.LabelStyle.Interval = double.NaN;
                     break;
 
-                case 2:
+                case CGraph.MODE_2_FIX:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.Enabled = true;
                     this.chart1.ChartAreas[0].AxisY.IntervalAutoMode = IntervalAutoMode.FixedCount;
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.Interval = this.GraphCfg.ViewCfg.Graph[this.GraphNum].YRangeMajorGridInterval;
@@ -701,29 +701,29 @@ namespace CALNEDOR
             }
             switch (this.GraphCfg.ViewCfg.Graph[this.GraphNum].YRangeMajorGridLineType)
             {
-                case 0:
+                case CGraph.LINE_TYPE_0_SOLID:
                 default:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.LineDashStyle = ChartDashStyle.Solid;
                     break;
-                case 1:
+                case CGraph.LINE_TYPE_1_DOT:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.LineDashStyle = ChartDashStyle.Dot;
                     break;
 
-                case 2:
+                case CGraph.LINE_TYPE_2_DASH:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.LineDashStyle = ChartDashStyle.Dash;
                     break;
             }
 
             switch (this.GraphCfg.ViewCfg.Graph[this.GraphNum].Y2RangeMajorGridMode)
             {
-                case 0:
+                case CGraph.MODE_0_NONE:
                 default:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY2.MajorTickMark.Interval = double.NaN;
                     this.chart1.ChartAreas[0].AxisY2.LabelStyle.Interval = double.NaN;
                     break;
 
-                case 1:
+                case CGraph.MODE_1_AUTO:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.Enabled = true;
                     this.chart1.ChartAreas[0].AxisY2.IntervalAutoMode = IntervalAutoMode.FixedCount;
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.Interval = double.NaN;
@@ -731,7 +731,7 @@ namespace CALNEDOR
                     this.chart1.ChartAreas[0].AxisY2.LabelStyle.Interval = double.NaN;
                     break;
 
-                case 2:
+                case CGraph.MODE_2_FIX:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.Enabled = true;
                     this.chart1.ChartAreas[0].AxisY2.IntervalAutoMode = IntervalAutoMode.FixedCount;
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.Interval = this.GraphCfg.ViewCfg.Graph[this.GraphNum].Y2RangeMajorGridInterval;
@@ -741,14 +741,14 @@ namespace CALNEDOR
             }
             switch (this.GraphCfg.ViewCfg.Graph[this.GraphNum].Y2RangeMajorGridLineType)
             {
-                case 0:
+                case CGraph.LINE_TYPE_0_SOLID:
                 default:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.LineDashStyle = ChartDashStyle.Solid;
                     break;
-                case 1:
+                case CGraph.LINE_TYPE_1_DOT:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.LineDashStyle = ChartDashStyle.Dot;
                     break;
-                case 2:
+                case CGraph.LINE_TYPE_2_DASH:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.LineDashStyle = ChartDashStyle.Dash;
                     break;
             }
@@ -804,7 +804,7 @@ namespace CALNEDOR
             this.chart1.ChartAreas[0].AxisX.Minimum = beginTime.ToOADate();
             this.chart1.ChartAreas[0].AxisX.Maximum = endTime.ToOADate();
 
-            int targetStartNumber = 0;
+            int recordIndex = 0;
 
             int penNumberLow = this.ViewMainFrame.Logger.GetPenNumberReferenceLineLow(this.GraphNum);
             int penNumberHigh = this.ViewMainFrame.Logger.GetPenNumberReferenceLineHigh(this.GraphNum);
@@ -825,8 +825,8 @@ namespace CALNEDOR
 
                     // 判定基準線をチェック && 判定基準線配置範囲内確認 && 判定基準線の表示をチェック
                     if ((num != penNumberLow && num != penNumberHigh) ||
-                        (this.ViewMainFrame.BasicOperation.TargetStartNumber <= targetStartNumber &&
-                        targetStartNumber < this.ViewMainFrame.BasicOperation.TargetStartNumber + this.ViewMainFrame.ReferenceLine.DataRangeLine.Count &&
+                        (this.ViewMainFrame.BasicOperation.TargetStartNumber <= recordIndex &&
+                        recordIndex < this.ViewMainFrame.BasicOperation.TargetStartNumber + this.ViewMainFrame.ReferenceLine.DataRangeLine.Count &&
                         this.IsEnableReferenceLineJudgement == true))
                     {
                         this.chart1.Series[iPen].Points.AddXY(time, dataRecord.DataY[num]);
@@ -834,7 +834,7 @@ namespace CALNEDOR
                 }
                 // The counter advances once per record, so it matches the record index that the
                 // placement methods used.
-                targetStartNumber++;
+                recordIndex++;
             }
 
             // 再描画
@@ -1004,7 +1004,7 @@ namespace CALNEDOR
 
                 switch (this.GraphCfg.PenCfg.Pen[this.PenNum[i]].AxisNum)
                 {
-                    case 1:
+                    case CPen.AXIS_NUM_1:
                     default:
                         series.YAxisType = AxisType.Primary;
                         series.Name = itemName;
@@ -1024,7 +1024,7 @@ namespace CALNEDOR
                         }
                         break;
 
-                    case 2:
+                    case CPen.AXIS_NUM_2:
                         series.YAxisType = AxisType.Secondary;
                         series.Name = itemName;
 
@@ -1159,7 +1159,7 @@ namespace CALNEDOR
             // are 0 to 599.
             if (this.numericUpDown21.Minimum <= value && value <= this.numericUpDown21.Maximum)
             {
-                this.numericUpDown21.Value = (int)value;
+                this.numericUpDown21.Value = value;
                 this.ViewMainFrame.BasicOperation.TargetStartNumber = (int)this.numericUpDown21.Value;
                 this.UpdateGraphWithReferenceLine();
             }
@@ -1233,7 +1233,7 @@ namespace CALNEDOR
                         // The unit in the tooltip text is fixed and does not follow the pen
                         // configuration. The Y value is read from the primary axis even when the
                         // point belongs to a Y2 series.
-                        string toolTip = ((double)y).ToString("f1") + "[C]@" + x.ToString() + "[sec]";
+                        string toolTip = y.ToString("f1") + "[C]@" + x.ToString() + "[sec]";
                         this.ToolTipOnGraph.Show(toolTip, this.chart1, now.X, (now.Y - 15));
                     }
                 }
