@@ -152,18 +152,18 @@ namespace CALNEDOR
             {
                 // Only unit 0 is seconds; any value not listed, including 1, is treated as
                 // minutes.
-                case 0: //Second
+                case CGraph.X_RANGE_UNIT_0_SEC: //Second
                     TimeWidth = new TimeSpan(0, 0, (int)xRange);
                     break;
                 default://Minute
                     TimeWidth = new TimeSpan(0, (int)xRange, 0);
                     xRange *= 60;
                     break;
-                case 2: //Hour
+                case CGraph.X_RANGE_UNIT_2_HOUR: //Hour
                     TimeWidth = new TimeSpan((int)xRange, 0, 0);
                     xRange *= (60 * 60);
                     break;
-                case 3: //Day
+                case CGraph.X_RANGE_UNIT_3_DAY: //Day
                     // Days are converted to hours, so a fractional day such as 1.5 gives 36 hours;
                     // fractions of an hour are dropped.
                     TimeWidth = new TimeSpan((int)(xRange * 24), 0, 0);
@@ -197,12 +197,12 @@ namespace CALNEDOR
                 // Mode 1 and any unknown mode pass NaN, which lets the chart scale the axis from
                 // the data.
                 default:
-                case 1:
+                case CGraph.MODE_1_AUTO:
                     this.chart1.ChartAreas[0].AxisY.Minimum = Double.NaN;
                     this.chart1.ChartAreas[0].AxisY.Maximum = Double.NaN;
                     this.chart1.ChartAreas[0].AxisY.LabelStyle.Format = "";
                     break;
-                case 2:
+                case CGraph.MODE_2_FIX:
                     this.chart1.ChartAreas[0].AxisY.Minimum = GraphCfg.ViewCfg.Graph[GraphNum].YRangeLow;
                     this.chart1.ChartAreas[0].AxisY.Maximum = GraphCfg.ViewCfg.Graph[GraphNum].YRangeHigh;
                     switch (GraphCfg.ViewCfg.Graph[GraphNum].YRangeDP)
@@ -230,12 +230,12 @@ namespace CALNEDOR
             switch (GraphCfg.ViewCfg.Graph[GraphNum].Y2RangeMode)
             {
                 default:
-                case 1:
+                case CGraph.MODE_1_AUTO:
                     this.chart1.ChartAreas[0].AxisY2.Minimum = Double.NaN;
                     this.chart1.ChartAreas[0].AxisY2.Maximum = Double.NaN;
                     this.chart1.ChartAreas[0].AxisY2.LabelStyle.Format = "";
                     break;
-                case 2:
+                case CGraph.MODE_2_FIX:
                     this.chart1.ChartAreas[0].AxisY2.Minimum = GraphCfg.ViewCfg.Graph[GraphNum].Y2RangeLow;
                     this.chart1.ChartAreas[0].AxisY2.Maximum = GraphCfg.ViewCfg.Graph[GraphNum].Y2RangeHigh;
                     switch (GraphCfg.ViewCfg.Graph[GraphNum].Y2RangeDP)
@@ -262,7 +262,7 @@ namespace CALNEDOR
 
             switch (GraphCfg.ViewCfg.Graph[GraphNum].YRangeMajorGridMode)
             {
-                case 1:
+                case CGraph.MODE_1_AUTO:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.Enabled = true;
                     // FixedCount with NaN intervals lets the chart choose the grid spacing itself.
                     this.chart1.ChartAreas[0].AxisY.IntervalAutoMode = System.Windows.Forms.DataVisualization.Charting.IntervalAutoMode.FixedCount;
@@ -270,7 +270,7 @@ namespace CALNEDOR
                     this.chart1.ChartAreas[0].AxisY.MajorTickMark.Interval = Double.NaN;
                     this.chart1.ChartAreas[0].AxisY.LabelStyle.Interval = Double.NaN;
                     break;
-                case 2:
+                case CGraph.MODE_2_FIX:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.Enabled = true;
                     this.chart1.ChartAreas[0].AxisY.IntervalAutoMode = System.Windows.Forms.DataVisualization.Charting.IntervalAutoMode.FixedCount;
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.Interval = GraphCfg.ViewCfg.Graph[GraphNum].YRangeMajorGridInterval;
@@ -278,7 +278,7 @@ namespace CALNEDOR
                     this.chart1.ChartAreas[0].AxisY.LabelStyle.Interval = GraphCfg.ViewCfg.Graph[GraphNum].YRangeMajorGridInterval;
                     break;
                 default:
-                case 0:
+                case CGraph.MODE_0_NONE:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY.MajorTickMark.Interval = Double.NaN;
                     this.chart1.ChartAreas[0].AxisY.LabelStyle.Interval = Double.NaN;
@@ -288,27 +288,27 @@ namespace CALNEDOR
             switch (GraphCfg.ViewCfg.Graph[GraphNum].YRangeMajorGridLineType)
             {
                 default:
-                case 0:
+                case CGraph.LINE_TYPE_0_SOLID:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Solid;
                     break;
-                case 1:
+                case CGraph.LINE_TYPE_1_DOT:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
                     break;
-                case 2:
+                case CGraph.LINE_TYPE_2_DASH:
                     this.chart1.ChartAreas[0].AxisY.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dash;
                     break;
             }
 
             switch (GraphCfg.ViewCfg.Graph[GraphNum].Y2RangeMajorGridMode)
             {
-                case 1:
+                case CGraph.MODE_1_AUTO:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.Enabled = true;
                     this.chart1.ChartAreas[0].AxisY2.IntervalAutoMode = System.Windows.Forms.DataVisualization.Charting.IntervalAutoMode.FixedCount;
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.Interval = Double.NaN;
                     this.chart1.ChartAreas[0].AxisY2.MajorTickMark.Interval = Double.NaN;
                     this.chart1.ChartAreas[0].AxisY2.LabelStyle.Interval = Double.NaN;
                     break;
-                case 2:
+                case CGraph.MODE_2_FIX:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.Enabled = true;
                     this.chart1.ChartAreas[0].AxisY2.IntervalAutoMode = System.Windows.Forms.DataVisualization.Charting.IntervalAutoMode.FixedCount;
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.Interval = GraphCfg.ViewCfg.Graph[GraphNum].Y2RangeMajorGridInterval;
@@ -316,7 +316,7 @@ namespace CALNEDOR
                     this.chart1.ChartAreas[0].AxisY2.LabelStyle.Interval = GraphCfg.ViewCfg.Graph[GraphNum].Y2RangeMajorGridInterval;
                     break;
                 default:
-                case 0:
+                case CGraph.MODE_0_NONE:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.Enabled = false;
                     this.chart1.ChartAreas[0].AxisY2.MajorTickMark.Interval = Double.NaN;
                     this.chart1.ChartAreas[0].AxisY2.LabelStyle.Interval = Double.NaN;
@@ -326,13 +326,13 @@ namespace CALNEDOR
             switch (GraphCfg.ViewCfg.Graph[GraphNum].Y2RangeMajorGridLineType)
             {
                 default:
-                case 0:
+                case CGraph.LINE_TYPE_0_SOLID:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Solid;
                     break;
-                case 1:
+                case CGraph.LINE_TYPE_1_DOT:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dot;
                     break;
-                case 2:
+                case CGraph.LINE_TYPE_2_DASH:
                     this.chart1.ChartAreas[0].AxisY2.MajorGrid.LineDashStyle = System.Windows.Forms.DataVisualization.Charting.ChartDashStyle.Dash;
                     break;
             }
@@ -481,10 +481,10 @@ namespace CALNEDOR
             switch (penLow.AxisNum)
             {
                 default:
-                case 1: //Y1軸
+                case CPen.AXIS_NUM_1: //Y1軸
                     ser1.YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Primary;
                     break;
-                case 2: //Y2軸
+                case CPen.AXIS_NUM_2: //Y2軸
                     ser1.YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Secondary;
                     break;
             }
@@ -511,10 +511,10 @@ namespace CALNEDOR
             switch (penHigh.AxisNum)
             {
                 default:
-                case 1: //Y1軸
+                case CPen.AXIS_NUM_1: //Y1軸
                     ser2.YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Primary;
                     break;
-                case 2: //Y2軸
+                case CPen.AXIS_NUM_2: //Y2軸
                     ser2.YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Secondary;
                     break;
             }
@@ -628,16 +628,16 @@ namespace CALNEDOR
                     // The value is read from the pointer's Y position on the primary Y axis, not
                     // from the hit data point, so the tooltip shows where the cursor is even on a
                     // series plotted on Y2.
-                    double di0 = result.ChartArea.AxisY.PixelPositionToValue(position.Y);
+                    double yValue = result.ChartArea.AxisY.PixelPositionToValue(position.Y);
 
                     // OA dates count days, so the offset from AxisX.Minimum times 86400 gives
                     // seconds; e.g. 0.0125 days past the origin gives 1080 seconds. Truncation to
                     // int drops any fraction of a second.
-                    int t1 = (int)((result.ChartArea.AxisX.PixelPositionToValue(position.X) - result.ChartArea.AxisX.Minimum)*(3600*24));
+                    int elapsedSeconds = (int)((result.ChartArea.AxisX.PixelPositionToValue(position.X) - result.ChartArea.AxisX.Minimum)*(3600*24));
 
-                    string s0 = String.Format("{0:f1}", di0) + "[C]@" + t1.ToString() + "[sec]";
+                    string toolTipText = String.Format("{0:f1}", yValue) + "[C]@" + elapsedSeconds.ToString() + "[sec]";
 
-                    ToolTipOnGraph.Show(s0, this.chart1, position.X, position.Y - 15);
+                    ToolTipOnGraph.Show(toolTipText, this.chart1, position.X, position.Y - 15);
                 }
             }
         }
