@@ -99,7 +99,7 @@ namespace CALNEDOR
             // 1041 changes the window text; the others keep the designer's "Result".
             switch (this.ViewMainFrame.OperationSetting.LocaleCode)
             {
-                case 1033: // English.
+                case CXmlOperationSettingProp.LOCALE_CODE_EN_US: // English.
                 default: // 既定
                     TitleMarginToLower = "Lower to margin";
                     TitleMarginToUpper = "Upper to margin";
@@ -110,7 +110,7 @@ namespace CALNEDOR
                     TitleError = "Error";
                     TitleErrorTotal = "Total";
                     break;
-                case 1041: // Japanese
+                case CXmlOperationSettingProp.LOCALE_CODE_JA_JP: // Japanese
                     this.Text = "統計結果";
                     this.TitleMarginToLower = "下限との差";
                     this.TitleMarginToUpper = "上限との差";
@@ -221,19 +221,19 @@ namespace CALNEDOR
             CJudgement.CChartData.CJudgementDetail oJudgementDetailH;
             CJudgement.CChartData.CJudgementDetail oJudgementDetailL;
             // 中身
-            for (Int32 iChannelNumber = 0; iChannelNumber < channelBuf.Count; iChannelNumber++)
+            for (Int32 iColumn = 0; iColumn < channelBuf.Count; iColumn++)
             {
                 // Only the first six listed channels get values. Any further columns keep only
                 // their ch title.
-                if (6 <= iChannelNumber)
+                if (CNwsCom.NWS_CH_MAX <= iColumn)
                 {
                     break;
                 }
-                Int32 column = 3 + iChannelNumber;
+                Int32 column = COLUMN3_ITEM_TOP + iColumn;
                 // Looked up through channelBuf, so a skipped reference-line pen never lands in a
                 // column.
-                oJudgementDetailH = viewChart.ChartDataY1.JudgementDetailHigh[channelBuf[iChannelNumber]];
-                oJudgementDetailL = viewChart.ChartDataY1.JudgementDetailLow[channelBuf[iChannelNumber]];
+                oJudgementDetailH = viewChart.ChartDataY1.JudgementDetailHigh[channelBuf[iColumn]];
+                oJudgementDetailL = viewChart.ChartDataY1.JudgementDetailLow[channelBuf[iColumn]];
                 // 上限のマージン
                 // 最小
                 dataGridView1[column, ROW3_MINIMUM_MARGIN_TO_UPPER].Value = GetStringData(oJudgementDetailH.MinimumDifference);
@@ -353,17 +353,17 @@ namespace CALNEDOR
             {
                 for (Int32 iRow = ROW1_ERROR_TOTAL; iRow < dataGridView1.RowCount; iRow++)
                 {
-                    double intBuf;
+                    double cellValue;
                     // When parsing fails, the value is left at 0, so "-" and title text never turn
                     // yellow.
-                    double.TryParse(Convert.ToString(dataGridView1.Rows[iRow].Cells[iColumn].Value), out intBuf);
+                    double.TryParse(Convert.ToString(dataGridView1.Rows[iRow].Cells[iColumn].Value), out cellValue);
                     switch (iRow)
                     {
                         // A count row is highlighted when any reading fell outside the line.
                         case ROW1_ERROR_TOTAL:
                         case ROW2_UPPERERROR_TOTAL:
                         case ROW9_LOWERERROR_TOTAL:
-                            if (0 < intBuf)
+                            if (0 < cellValue)
                             {
                                 this.dataGridView1.Rows[iRow].Cells[iColumn].Style.BackColor = Color.Yellow;
                             }
@@ -371,7 +371,7 @@ namespace CALNEDOR
                         // A margin row is highlighted when its value is negative. A zero margin is
                         // not highlighted.
                         default:
-                            if (intBuf < 0)
+                            if (cellValue < 0)
                             {
                                 this.dataGridView1.Rows[iRow].Cells[iColumn].Style.BackColor = Color.Yellow;
                             }
