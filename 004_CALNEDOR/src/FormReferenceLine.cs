@@ -30,7 +30,7 @@ namespace CALNEDOR
         //構造体、オブジェクト等
         private FormMainFrame ViewMainFrame { get; set; }
         private CReferenceLine ReferenceLine { get; set; }
-        private CGraph GraphNum0 { get; set; }
+        private CGraph Graph0 { get; set; }
         private string RowInsertMessage { get; set; }
         private string RowDeleteMessage { get; set; }
         private string MessageConfirmFileSave { get; set; }
@@ -53,7 +53,7 @@ namespace CALNEDOR
             ReferenceLine = ViewMainFrame.ReferenceLine;
 
             //オブジェクト生成
-            GraphNum0 = null;
+            Graph0 = null;
 
             //変数宣言
             IsMdiContainer = true;
@@ -100,8 +100,8 @@ namespace CALNEDOR
             textBoxReferenceLineSetting.Text = CText1.TextReferenceLine.ReferenceLineSetting;
 
             //グラフ領域分を生成する
-            GraphNum0 = new CGraph();
-            CGraph.DeepCopy(GraphNum0, ViewMainFrame.Logger.Cfg.ViewCfg.Graph[0]);
+            Graph0 = new CGraph();
+            CGraph.DeepCopy(Graph0, ViewMainFrame.Logger.Cfg.ViewCfg.Graph[0]);
         }
 
         /// <summary>
@@ -121,10 +121,10 @@ namespace CALNEDOR
             if (ViewReferenceGraph != null)
             {
                 // Any graph forms from an earlier setup are disposed before new ones replace them.
-                for (int dataIdx = 0; dataIdx < ViewReferenceGraph.Length; dataIdx++)
+                for (int graphIdx = 0; graphIdx < ViewReferenceGraph.Length; graphIdx++)
                 {
-                    if (ViewReferenceGraph[dataIdx] != null)
-                    { ViewReferenceGraph[dataIdx].Dispose(); }
+                    if (ViewReferenceGraph[graphIdx] != null)
+                    { ViewReferenceGraph[graphIdx].Dispose(); }
                 }
             }
             ViewReferenceGraph = null;
@@ -167,8 +167,8 @@ namespace CALNEDOR
         public void UpdateView()
         {
             //グラフの更新
-            for (int dataRange = 0; dataRange < ViewReferenceGraph.Length; dataRange++)
-            { ViewReferenceGraph[dataRange].UpdateView(); }
+            for (int graphIdx = 0; graphIdx < ViewReferenceGraph.Length; graphIdx++)
+            { ViewReferenceGraph[graphIdx].UpdateView(); }
 
             //テーブルの更新
             dataGridViewData.Rows.Clear();
@@ -197,11 +197,11 @@ namespace CALNEDOR
             CReferenceLine.CDataRange dataRangeLine = ReferenceLine.DataRangeLine;
 
             //描画
-            for (int dataRange = 0; dataRange < ViewReferenceGraph.Length; dataRange++)
+            for (int graphIdx = 0; graphIdx < ViewReferenceGraph.Length; graphIdx++)
             {
-                ViewReferenceGraph[dataRange].SetChartDataY1(dataRangeLine.Count,
+                ViewReferenceGraph[graphIdx].SetChartDataY1(dataRangeLine.Count,
                     dataRangeLine.Time, dataRangeLine.LowHigh);
-                ViewReferenceGraph[dataRange].PlotGraph();
+                ViewReferenceGraph[graphIdx].PlotGraph();
             }
 
             //ステータスバー
@@ -284,8 +284,8 @@ namespace CALNEDOR
                 ReferenceLine.SettingFilePathAndName = saveFileDialog.FileName;
                 SaveReferenceLineFile();
 
-                for (int dataRange = 0; dataRange < ViewReferenceGraph.Length; dataRange++)
-                { ViewReferenceGraph[dataRange].UpdateView(); }
+                for (int graphIdx = 0; graphIdx < ViewReferenceGraph.Length; graphIdx++)
+                { ViewReferenceGraph[graphIdx].UpdateView(); }
             }
         }
 
