@@ -1975,7 +1975,7 @@ namespace CALNEDOR
                 // A changed sampling time is copied into the report.
                 if (NwsReport.NwsSamplingTime != NwsSetting.NwsSamplingTime)
                 {
-                    NwsReport.UpdateNwsSamplingTime((double)NwsSetting.NwsSamplingTime);
+                    NwsReport.UpdateNwsSamplingTime(NwsSetting.NwsSamplingTime);
                 }
             }
         }
@@ -2282,7 +2282,7 @@ namespace CALNEDOR
         private void UpdateChannelName(CLogger2 logger2, CNwsReport nwsReport)
         {
             // Exactly six graph channels are named, all on unit 0.
-            for (int gc = 0; gc < 6; gc++)
+            for (int gc = 0; gc < CNwsReport.NWS_CH_MAX; gc++)
             {
                 int unitNumber = 0; // CH1-0固定配列
 
