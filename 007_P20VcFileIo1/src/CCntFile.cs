@@ -187,8 +187,8 @@ namespace P20VcFileIo1
 			}
 
             // get start id
-            int iStart = 0;
-            // Sized for every initial item, but only the first iStart slots are filled, because
+            int iInitialCount = 0;
+            // Sized for every initial item, but only the first iInitialCount slots are filled, because
             // placeholder ids are skipped. Ids that are not found are stored as -1.
             int[] ilists = new int[m_ListCntInitialItem.Count];
             for (int i = 0; i < m_ListCntInitialItem.Count; i++)
@@ -209,11 +209,11 @@ namespace P20VcFileIo1
                 // from either scheme.
                 if (strKey != "--" && strKey != "FFFF")
                 {
-                    iStart++;
+                    iInitialCount++;
                     int iNum = -1;
                     try { iNum = m_dicIdNum[strKey]; }
                     catch { iNum = -1; }
-                    ilists[iStart - 1] = iNum;
+                    ilists[iInitialCount - 1] = iNum;
                 }
             }
 
@@ -221,8 +221,8 @@ namespace P20VcFileIo1
             // unchanged.
             if (ct.InitialOrderList == null)
             {
-                ct.InitialOrderList = new int[iStart];
-                for (int i = 0; i < iStart; i++) ct.InitialOrderList[i] = ilists[i];
+                ct.InitialOrderList = new int[iInitialCount];
+                for (int i = 0; i < iInitialCount; i++) ct.InitialOrderList[i] = ilists[i];
 
             }
 
@@ -261,7 +261,7 @@ namespace P20VcFileIo1
         /// </summary>
         void SetInitialValue()
 		{
-			m_CntType.m_iFormatVersion = 10;
+			m_CntType.m_iFormatVersion = CDefine.FIT_FORMATVERSION;
 			m_CntType.m_strFileVersion = "YYYY/MM/DD hh:mm:ss";
 			m_CntType.m_iTypeId	= 0;
 			m_CntType.m_strTypeName	= "type name";
@@ -379,8 +379,8 @@ namespace P20VcFileIo1
 
         void ReadCntTypeRoot(XmlNodeList nodelist)
 		{
-            int iNextVersion;
-            bool boolnextversion;
+            int iValue;
+            bool bValue;
             // When the profile has no IsFunc10hEnable element, this overrides the false default
             // from SetInitialValue, so the effective default becomes true.
             m_CntType.m_bIsFunc10hEnable = true;
@@ -393,12 +393,12 @@ namespace P20VcFileIo1
 				{
 					// A missing or non-numeric version parses as 0 and is then rejected. Any
 					// version of 4 or above is accepted.
-					int.TryParse(TypeRoot.InnerText, out iNextVersion);
-					m_CntType.m_iFormatVersion = (int)iNextVersion;
+					int.TryParse(TypeRoot.InnerText, out iValue);
+					m_CntType.m_iFormatVersion = iValue;
 
-					if(iNextVersion < 4)
+					if(iValue < CDefine.LOW_FORMATVERSION)
 					{
-						System.Windows.Forms.MessageBox.Show(string.Format("Version {0} file format is required.", 10) + " CCntFile ReadCntTypeRoot() FormatVersion error");
+						System.Windows.Forms.MessageBox.Show(string.Format("Version {0} file format is required.", CDefine.FIT_FORMATVERSION) + " CCntFile ReadCntTypeRoot() FormatVersion error");
 						System.Environment.Exit(-1);
 					}
 				}
@@ -407,46 +407,46 @@ namespace P20VcFileIo1
 
 				if(TypeRoot.Name == "TypeId")
 				{
-					int.TryParse(((XmlElement)TypeRoot).InnerText, out iNextVersion);
-					m_CntType.m_iTypeId = (int)iNextVersion;
+					int.TryParse(((XmlElement)TypeRoot).InnerText, out iValue);
+					m_CntType.m_iTypeId = iValue;
 				}
 				if(TypeRoot.Name == "TypeName")
 					m_CntType.m_strTypeName = ((XmlElement)TypeRoot).InnerText;
 
 				if(TypeRoot.Name == "ChLen")
 				{
-					int.TryParse(((XmlElement)TypeRoot).InnerText, out iNextVersion);
-					m_CntType.m_iChLen = (int)iNextVersion;
+					int.TryParse(((XmlElement)TypeRoot).InnerText, out iValue);
+					m_CntType.m_iChLen = iValue;
 				}
 				if(TypeRoot.Name == "IsSelectChWriteEnable")
 				{
-					bool.TryParse(((XmlElement)TypeRoot).InnerText, out boolnextversion);
-					m_CntType.m_bIsSelectChWriteEnable = boolnextversion;
+					bool.TryParse(((XmlElement)TypeRoot).InnerText, out bValue);
+					m_CntType.m_bIsSelectChWriteEnable = bValue;
 				}
 				if(TypeRoot.Name == "IncludeChNumMax")
 				{
-					int.TryParse(((XmlElement)TypeRoot).InnerText, out iNextVersion);
-					m_CntType.m_iIncludeChNumMax = (int)iNextVersion;
+					int.TryParse(((XmlElement)TypeRoot).InnerText, out iValue);
+					m_CntType.m_iIncludeChNumMax = iValue;
 				}
 				if(TypeRoot.Name == "IsRecExtId")
 				{
-					bool.TryParse(((XmlElement)TypeRoot).InnerText, out boolnextversion);
-					m_CntType.m_bIsRecExtId = boolnextversion;
+					bool.TryParse(((XmlElement)TypeRoot).InnerText, out bValue);
+					m_CntType.m_bIsRecExtId = bValue;
 				}
 				if(TypeRoot.Name == "ControlStopValue")
 				{
-					int.TryParse(((XmlElement)TypeRoot).InnerText, out iNextVersion);
-					m_CntType.m_iCtrlStopValue = (int)iNextVersion;
+					int.TryParse(((XmlElement)TypeRoot).InnerText, out iValue);
+					m_CntType.m_iCtrlStopValue = iValue;
 				}
 				if(TypeRoot.Name == "NeedZeroSuppress")
 				{
-					bool.TryParse(((XmlElement)TypeRoot).InnerText, out boolnextversion);
-					m_CntType.m_bNeedZeroSuppress = boolnextversion;
+					bool.TryParse(((XmlElement)TypeRoot).InnerText, out bValue);
+					m_CntType.m_bNeedZeroSuppress = bValue;
 				}
                 if (TypeRoot.Name == "IsFunc10hEnable")
                 {
-                    bool.TryParse(((XmlElement)TypeRoot).InnerText, out boolnextversion);
-                    m_CntType.m_bIsFunc10hEnable = boolnextversion;
+                    bool.TryParse(((XmlElement)TypeRoot).InnerText, out bValue);
+                    m_CntType.m_bIsFunc10hEnable = bValue;
                 }
                 if (TypeRoot.Name == "SymbolFont")
                 {
@@ -665,7 +665,7 @@ namespace P20VcFileIo1
 		{
             XmlNode Child;
             bool bl;
-            int Childnextversion;
+            int iChildValue;
             string data;
             foreach (XmlNode stNextNode in Parentnode.ChildNodes)
 			{
@@ -686,19 +686,19 @@ namespace P20VcFileIo1
 							bool.TryParse(((XmlElement)Child).GetAttribute("IsChData"), out bl);
 							aCntItem.m_bIsChData = bl;
 
-							int.TryParse(((XmlElement)Child).GetAttribute("ChDataLen"), out Childnextversion);
-							aCntItem.m_iChDataLen = (int)Childnextversion;
+							int.TryParse(((XmlElement)Child).GetAttribute("ChDataLen"), out iChildValue);
+							aCntItem.m_iChDataLen = iChildValue;
 
-							int.TryParse(((XmlElement)Child).GetAttribute("WriteWaitTime"), out Childnextversion);
-							aCntItem.m_iWriteWaitTime = (int)Childnextversion;
+							int.TryParse(((XmlElement)Child).GetAttribute("WriteWaitTime"), out iChildValue);
+							aCntItem.m_iWriteWaitTime = iChildValue;
                         }
 
 						if (Child.Name == "ItemAtr2")
 						{
 							aCntItem.m_strDefaultValue = ((XmlElement)(Child)).GetAttribute("Default");
 
-							int.TryParse(((XmlElement)Child).GetAttribute("DataLength"), out Childnextversion);
-							aCntItem.m_iDataLength = (int)Childnextversion;
+							int.TryParse(((XmlElement)Child).GetAttribute("DataLength"), out iChildValue);
+							aCntItem.m_iDataLength = iChildValue;
 
 							bool.TryParse(((XmlElement)Child).GetAttribute("IsEnable"), out bl);
 							aCntItem.m_bIsEnable = bl;
@@ -706,17 +706,17 @@ namespace P20VcFileIo1
 						
 						if (Child.Name == "ItemAtr3")
 						{
-							int.TryParse(((XmlElement)Child).GetAttribute("StrDispInfo1"), out Childnextversion);
-							aCntItem.m_iStrDispInfo1 = (int)Childnextversion;
+							int.TryParse(((XmlElement)Child).GetAttribute("StrDispInfo1"), out iChildValue);
+							aCntItem.m_iStrDispInfo1 = iChildValue;
 
-							int.TryParse(((XmlElement)Child).GetAttribute("StrDispInfo2"), out Childnextversion);
-							aCntItem.m_iStrDispInfo2 = (int)Childnextversion;
+							int.TryParse(((XmlElement)Child).GetAttribute("StrDispInfo2"), out iChildValue);
+							aCntItem.m_iStrDispInfo2 = iChildValue;
 
-							int.TryParse(((XmlElement)Child).GetAttribute("ValDispInfo1"), out Childnextversion);
-							aCntItem.m_iValDispInfo1 = (int)Childnextversion;
+							int.TryParse(((XmlElement)Child).GetAttribute("ValDispInfo1"), out iChildValue);
+							aCntItem.m_iValDispInfo1 = iChildValue;
 
-							int.TryParse(((XmlElement)Child).GetAttribute("ValDispInfo2"), out Childnextversion);
-							aCntItem.m_iValDispInfo2 = (int)Childnextversion;
+							int.TryParse(((XmlElement)Child).GetAttribute("ValDispInfo2"), out iChildValue);
+							aCntItem.m_iValDispInfo2 = iChildValue;
 						}
 						
 						if (Child.Name == "ItemAtr4")

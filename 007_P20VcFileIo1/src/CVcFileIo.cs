@@ -181,7 +181,7 @@ namespace P20VcFileIo1
             // The value is the highest valid index, not a count. With no nodes it becomes -1.
             vc.ItemNodeNumMax = iItemNodeNum - 1;
 
-            if (VcName == "BWTempProfile")
+            if (VcName == CDefine.BACKUPWORKPROFILE)
             {
                 // This profile name gets arrays sized to the model items plus the select items
                 // appended below.
@@ -371,7 +371,7 @@ namespace P20VcFileIo1
         }
         private void SetVcData(CVC1 vc)
         {
-            if (VcName == "BWTempProfile")
+            if (VcName == CDefine.BACKUPWORKPROFILE)
             {
                 // ItemNameNumMax has already been raised by one for each select item in
                 // SetVcProfile, so ItemNameNumMax + 1 rows hold the model items plus the select
@@ -666,7 +666,7 @@ namespace P20VcFileIo1
             string strCatPathFileName = strDllPath + "\\config\\Controller\\" + strCatalogFileName;
 
             Int32 iTypeCode;
-            string iDispName;
+            string strDispName;
 
             XmlDocument doc = new XmlDocument();
             try
@@ -709,13 +709,13 @@ namespace P20VcFileIo1
                         strXmlPath = "ProtocolId";
                         Int32.TryParse(((XmlElement)Node).GetAttribute(strXmlPath), out iTypeCode);
                         strXmlPath = "DispName";
-                        iDispName = ((XmlElement)Node).GetAttribute(strXmlPath);
+                        strDispName = ((XmlElement)Node).GetAttribute(strXmlPath);
                         //コントローラでは0、1、2、のみ使用
                         switch (iTypeCode)
                         {
-                            case 0: m_strProtocolName0LORBEDEX = iDispName; break;
-                            case 1: m_strProtocolName1MOD = iDispName; break;
-                            case 2: m_strProtocolName2MODTCP = iDispName; break;
+                            case 0: m_strProtocolName0LORBEDEX = strDispName; break;
+                            case 1: m_strProtocolName1MOD = strDispName; break;
+                            case 2: m_strProtocolName2MODTCP = strDispName; break;
                             default:
                                 break;
                         }

@@ -328,7 +328,7 @@ namespace P20VcFileIo1
                 int iChCnt = 0;
                 for (int i = 0; i < value.Length; i++)
                 {
-                    this.m_listVcDevice[iNum].m_listVcChItem[iChCnt].m_strChName = (string)value[i];
+                    this.m_listVcDevice[iNum].m_listVcChItem[iChCnt].m_strChName = value[i];
                     iChCnt++;
                     if (iChCnt >= this.m_listVcDevice[iNum].ChannelCount)
                     {
@@ -704,8 +704,7 @@ namespace P20VcFileIo1
                         if (item.m_bLoggerTarget) child2.SetAttribute("LoggerTarget", "true");
                         else child2.SetAttribute("LoggerTarget", "false");
 
-                        string strDp = CVcModel.CVcItem.DecimalPointList2CSV(item.m_listDecimalPoint);
-                        child2.SetAttribute("DecimalPoint", strDp.ToString());
+                        child2.SetAttribute("DecimalPoint", CVcModel.CVcItem.DecimalPointList2CSV(item.m_listDecimalPoint));
 
                         // IsOnline is written true only when the item is also enabled, so an
                         // online flag on a disabled item is lost on save.
@@ -758,10 +757,10 @@ namespace P20VcFileIo1
             }
             this.m_listVcDevice.Add(device);
             // Regulate Tab Channel Info
-            int iLast = this.m_listVcTabCh.Count();
+            int iTabCount = this.m_listVcTabCh.Count();
             // Only the last tab is stretched, and only if a tab exists. A default tab created
             // before any device still gets its end set here.
-            if (iLast > 0) this.m_listVcTabCh[iLast - 1].m_iEndCh = this.m_iModelChCount;
+            if (iTabCount > 0) this.m_listVcTabCh[iTabCount - 1].m_iEndCh = this.m_iModelChCount;
             // Regulate Page Item Decimal Point List Count
             foreach (CVcItemNode node in this.m_listVcItemNode)
             {

@@ -258,7 +258,7 @@ namespace P20VcFileIo1
         public CVcConfig()
         {
             m_strVcName = "NoName";
-            m_iFormatVersion = 10;
+            m_iFormatVersion = CDefine.FIT_FORMATVERSION;
             m_strFileVersion = "YYYY/MM/DD hh:mm:ss";
 
             // ConfigAtr1
@@ -310,9 +310,8 @@ namespace P20VcFileIo1
             vc.Config.Locate = m_iLocate;
             vc.Config.ProtocolId = m_iProtocolId;
             vc.Config.IsLoader = m_bIsLoader;
-            // Clears the first five cycle group times, so CycleGroupTime must hold at least five
-            // entries.
-            for (int i = 0; i < 5; i++)
+            // Clears every cycle group time.
+            for (int i = 0; i < CConfig.CYCLE_GROUP_NUM; i++)
             {
                 vc.Config.CycleGroupTime[i] = 0;
             }
@@ -383,9 +382,9 @@ namespace P20VcFileIo1
 
             // フォーマットバージョン
             XmlElement elementVer = xmlDoc.CreateElement("FormatVersion");
-            // The literal 10 is always written, not m_iFormatVersion, so a version loaded from a
+            // FIT_FORMATVERSION is always written, not m_iFormatVersion, so a version loaded from a
             // file is not carried over on save.
-            elementVer.InnerText = 10.ToString();
+            elementVer.InnerText = CDefine.FIT_FORMATVERSION.ToString();
             rootElem.AppendChild(elementVer);
 
             // ファイルバージョン
