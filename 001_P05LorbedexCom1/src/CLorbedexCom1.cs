@@ -904,7 +904,7 @@ namespace P05LorbedexCom1
         private bool GetData(out string data)
         {
             byte[] byStrData = new byte[Math.Max(0, m_WorkBufferWriteIndex - m_WorkBufferReadIndex)];
-            int irts = 0;
+            int dataLength = 0;
             bool isBreakFlag = true;
             byte rec;
             while (isBreakFlag)
@@ -924,8 +924,8 @@ namespace P05LorbedexCom1
                 {
                     break;
                 }
-                byStrData[irts] = m_WorkBuffer[m_WorkBufferReadIndex];
-                irts++;
+                byStrData[dataLength] = m_WorkBuffer[m_WorkBufferReadIndex];
+                dataLength++;
                 m_WorkBufferReadIndex++;
             }
 
@@ -935,14 +935,14 @@ namespace P05LorbedexCom1
                 isBreakFlag = true;
                 bool isMinusFlag = false;
                 int iCount;
-                for (iCount = 0; iCount < irts; iCount++)
+                for (iCount = 0; iCount < dataLength; iCount++)
                 {
                     rec = byStrData[iCount];
 
                     switch (rec)
                     {
                         case 0x30:  // 「0」
-                            if ((iCount != (irts - 1)) && (byStrData[iCount + 1] != 0x2E)) // 「.」
+                            if ((iCount != (dataLength - 1)) && (byStrData[iCount + 1] != 0x2E)) // 「.」
                             {
                                 byStrData[iCount] = 0x20;
                             }
@@ -953,7 +953,7 @@ namespace P05LorbedexCom1
                             break;
                         case 0x2D:  // 負符号「-」
                             isMinusFlag = true;
-                            if (iCount < (irts - 1))
+                            if (iCount < (dataLength - 1))
                             {
                                 byte recNext;
                                 recNext = byStrData[iCount + 1];
@@ -992,7 +992,7 @@ namespace P05LorbedexCom1
             {
                 isBreakFlag = true;
                 bool isMinusFlag = false;
-                for (int iCount = 0; iCount < irts; iCount++)
+                for (int iCount = 0; iCount < dataLength; iCount++)
                 {
                     rec = byStrData[iCount];
 
@@ -1000,7 +1000,7 @@ namespace P05LorbedexCom1
                     {
                         case 0x2D:  // 負符号「-」
                             isMinusFlag = true;
-                            if (iCount < (irts - 1))
+                            if (iCount < (dataLength - 1))
                             {
                                 byte recNext;
                                 recNext = byStrData[iCount + 1];
@@ -1033,7 +1033,7 @@ namespace P05LorbedexCom1
                 }
             }
 
-            data = System.Text.Encoding.ASCII.GetString(byStrData, 0, irts);
+            data = System.Text.Encoding.ASCII.GetString(byStrData, 0, dataLength);
 
             return true;
         }

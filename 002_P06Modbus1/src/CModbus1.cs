@@ -469,7 +469,7 @@ namespace P06Modbus1
 				}
 				else
 				{
-					ushort validTmp = ValId;
+					ushort valIdTmp = ValId;
 					float valTmp = Val[0];
 					for (int offset = 0; offset < DataLen; offset++)
 					{
@@ -481,7 +481,7 @@ namespace P06Modbus1
 						DataAccess(sleepTime, 0x06);
 						ValId++;
 					}
-					ValId = validTmp;
+					ValId = valIdTmp;
 					Val[0] = valTmp;
 				}
 			}
