@@ -141,8 +141,8 @@ namespace P03VC1
 
             // One counter per task number; task numbers are assumed to stay below 100, because
             // Timer1Handle and IsEnableTask index this array directly.
-            m_CycleTimeCounter = new uint[100];
-            for (int i = 0; i < 100; i++)
+            m_CycleTimeCounter = new uint[CVC1.TASK_REGISTRATION_LIM];
+            for (int i = 0; i < CVC1.TASK_REGISTRATION_LIM; i++)
             {
                 m_CycleTimeCounter[i] = 0;
             }
@@ -226,7 +226,7 @@ namespace P03VC1
         internal void Timer1Handle(Object stateTimer)
         {
             // サイクルタイムプロセス管理用カウンタアップ
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < CVC1.TASK_REGISTRATION_LIM; i++)
             {
                 // Runs on a thread-pool thread every 125 ms without locking; a lost increment only
                 // delays a cyclic task by one tick.
@@ -911,7 +911,7 @@ namespace P03VC1
                 {
                     // A channel whose ControllerCh is at or beyond the item's channel count has no
                     // register for this item and is skipped.
-                    if ((int)(m_ComTask.ActCType.ChDataLength[m_ComTask.ActControllerItemNum])
+                    if (m_ComTask.ActCType.ChDataLength[m_ComTask.ActControllerItemNum]
                         <= m_Vc.DispCh[modelNo, m_ComTask.ActChNum].ControllerCh)
                     {
                         isData = false;
@@ -1181,7 +1181,7 @@ namespace P03VC1
 
                 if (isData == true)
                 {
-                    if ((int)(m_ComTask.ActCType.ChDataLength[m_ComTask.ActControllerItemNum])
+                    if (m_ComTask.ActCType.ChDataLength[m_ComTask.ActControllerItemNum]
                         <= m_Vc.DispCh[modelNo, m_ComTask.ActChNum].ControllerCh)
                     {
                         isData = false;
@@ -1938,7 +1938,7 @@ namespace P03VC1
                 case P06Modbus1.CModbus1.RESULT_TIME_OUT:
                     // A timeout with a port exception code of 3 is reported as a line fault rather
                     // than a plain timeout.
-                    if (m_Vc.Com.Stat.Exception == 3)
+                    if (m_Vc.Com.Stat.Exception == P04Com1.CStat.EXCEPTION3_LINE)
                     {
                         result = C.IV_COMM_RESULT_LINE;
                     }
@@ -1951,7 +1951,7 @@ namespace P03VC1
                 case P06Modbus1.CModbus1.RESULT_EOT_DATA:
                     // With exception code 4 the failure is attributed to sending; otherwise it is
                     // attributed to receiving.
-                    if (m_Vc.Com.Stat.Exception == 4)
+                    if (m_Vc.Com.Stat.Exception == P04Com1.CStat.EXCEPTION4_SEND)
                     {
                         result = C.IV_COMM_RESULT_SEND;
                     }
@@ -2193,7 +2193,7 @@ namespace P03VC1
                 // 複数Chリードの必要性確認
                 if (isData == true)
                 {
-                    if ((int)(m_ComTask.ActCType.ChDataLength[m_ComTask.ActControllerItemNum])
+                    if (m_ComTask.ActCType.ChDataLength[m_ComTask.ActControllerItemNum]
                         <= m_Vc.DispCh[modelNo, m_ComTask.ActChNum].ControllerCh)
                     {
                         isData = false;
@@ -2434,7 +2434,7 @@ namespace P03VC1
 
                 if (isData == true)
                 {
-                    if ((int)(m_ComTask.ActCType.ChDataLength[m_ComTask.ActControllerItemNum])
+                    if (m_ComTask.ActCType.ChDataLength[m_ComTask.ActControllerItemNum]
                         <= m_Vc.DispCh[modelNo, m_ComTask.ActChNum].ControllerCh)
                     {
                         isData = false;
@@ -3143,7 +3143,7 @@ namespace P03VC1
                     break;
 
                 case P12ModbusTcp1.CModbusTcp1.RESULT_TIME_OUT:
-                    if (m_Vc.TcpIp1.Stat.Exception == 3)
+                    if (m_Vc.TcpIp1.Stat.Exception == P04Com1.CStat.EXCEPTION3_LINE)
                     {
                         result = C.IV_COMM_RESULT_LINE;
                     }
@@ -3154,7 +3154,7 @@ namespace P03VC1
                     break;
 
                 case P12ModbusTcp1.CModbusTcp1.RESULT_EOT_DATA:
-                    if (m_Vc.TcpIp1.Stat.Exception == 4)
+                    if (m_Vc.TcpIp1.Stat.Exception == P04Com1.CStat.EXCEPTION4_SEND)
                     {
                         result = C.IV_COMM_RESULT_SEND;
                     }
@@ -3560,8 +3560,8 @@ namespace P03VC1
                             int ch = m_Vc.DispCh[modelNo, m_ComTask.ActChNum].ControllerCh + 1;
                             // The channel number is one-based and padded to ChLen digits. For
                             // example, ControllerCh 2 with ChLen 2 gives "03".
-                            string actControllerChStr = "d" + m_ComTask.ActCType.ChLen.ToString("d1");
-                            m_LorbedexCom.WriteCh[0] = ch.ToString(actControllerChStr);
+                            string chFormat = "d" + m_ComTask.ActCType.ChLen.ToString("d1");
+                            m_LorbedexCom.WriteCh[0] = ch.ToString(chFormat);
                             m_LorbedexCom.DataLen = 1;
                             WriteFormat(out m_LorbedexCom.Str[0], m_ComTask.ActData);
                             m_ComTask.ActData.IsActWriteData = false;
@@ -3692,8 +3692,8 @@ namespace P03VC1
                         if (m_ComTask.ChNumLen == 1 && m_ComTask.ActCType.IsSelectChWriteEnable)
                         {
                             int ch = m_Vc.DispCh[modelNo, m_ComTask.ActChNum].ControllerCh + 1;
-                            string actControllerChStr = "d" + m_ComTask.ActCType.ChLen.ToString("d1");
-                            m_LorbedexCom.WriteCh[0] = ch.ToString(actControllerChStr);
+                            string chFormat = "d" + m_ComTask.ActCType.ChLen.ToString("d1");
+                            m_LorbedexCom.WriteCh[0] = ch.ToString(chFormat);
                             m_LorbedexCom.DataLen = 1;
                             WriteFormat(out m_LorbedexCom.Str[0], m_ComTask.ActData);
                             m_ComTask.ActData.IsActWriteData = false;
@@ -3773,7 +3773,7 @@ namespace P03VC1
             bool retVal = true;
             bool isLoopStop = false;
             int registerRank = 0;
-            int strLen = m_ComTask.ActCType.ChDataLength[m_ComTask.ActControllerItemNum];
+            int chDataLength = m_ComTask.ActCType.ChDataLength[m_ComTask.ActControllerItemNum];
             int ch;
             // With single-channel addressing, the frame starts at the active channel. Otherwise it
             // starts at the controller's channel 0, found by going back ControllerCh display
@@ -3845,7 +3845,7 @@ namespace P03VC1
                 }
                 // ch counts controller channels; reaching the item's channel count closes the
                 // frame. It closes at most once, so later channels add nothing.
-                if (ch == strLen)
+                if (ch == chDataLength)
                 {
                     if (ch == 0)
                     {
@@ -3869,8 +3869,8 @@ namespace P03VC1
                     {
                         WriteFormat(out m_LorbedexCom.Str[registerRank], m_ComTask.ActData);
                         int actControllerCh = ch + 1;
-                        string actControllerChStr = "d" + m_ComTask.ActCType.ChLen.ToString("d1");
-                        m_LorbedexCom.WriteCh[registerRank] = actControllerCh.ToString(actControllerChStr);
+                        string chFormat = "d" + m_ComTask.ActCType.ChLen.ToString("d1");
+                        m_LorbedexCom.WriteCh[registerRank] = actControllerCh.ToString(chFormat);
                         ++registerRank;
                     }
                 }
@@ -3987,7 +3987,7 @@ namespace P03VC1
                     break;
 
                 case P05LorbedexCom1.CLorbedexCom1.RESULT_TIME_OUT:
-                    if (m_Vc.Com.Stat.Exception == 3)
+                    if (m_Vc.Com.Stat.Exception == P04Com1.CStat.EXCEPTION3_LINE)
                     {
                         result = C.IV_COMM_RESULT_LINE;
                     }
@@ -3998,7 +3998,7 @@ namespace P03VC1
                     break;
 
                 case P05LorbedexCom1.CLorbedexCom1.RESULT_EOT_DATA:
-                    if (m_Vc.Com.Stat.Exception == 4)
+                    if (m_Vc.Com.Stat.Exception == P04Com1.CStat.EXCEPTION4_SEND)
                     {
                         result = C.IV_COMM_RESULT_SEND;
                     }

@@ -96,11 +96,11 @@ namespace P03VC1
             CComTask l_comCommand = new CComTask();
             // These are one-shot reads (IsLoop false) at level 5. Together they give the highest
             // schedule key, 11, so they run before cyclic traffic.
-            l_comCommand.Level = 5;
+            l_comCommand.Level = CComTask.TASK_LEVEL_MAX;
             l_comCommand.ItemNumLen = 1;
             l_comCommand.IsWrite = false;
             l_comCommand.IsLoop = false;
-            l_comCommand.ProcAttribMask = int.MaxValue;
+            l_comCommand.ProcAttribMask = CComTask.PROC_ATTRIB_MASK_LIMITLESS;
             for (int k = m_CType.Length, i = 0; i < k; i++)
             {
                 // The loop advances by the batch length, so channels already covered by a batch
@@ -240,7 +240,7 @@ namespace P03VC1
                 return false;
             }
             //データ取込モードの場合周期指定に制限有り
-            if ((comCommand.ProcAttribMask & 0x02) == 0x02 && 5 <= comCommand.CycleTime)
+            if ((comCommand.ProcAttribMask & CComTask.PROC_ATTRIB_MASK_LOGGING) == CComTask.PROC_ATTRIB_MASK_LOGGING && 5 <= comCommand.CycleTime)
             {
                 return false;
             }
@@ -491,7 +491,7 @@ namespace P03VC1
             {
                 // The remainder counts free schedule entries out of 100. Once it is -1 (overflow),
                 // it is not recomputed here.
-                ComTaskRemainder = 100 - j;
+                ComTaskRemainder = TASK_REGISTRATION_LIM - j;
             }
             // Unused tail entries are set to -1 so the worker can tell where the schedule ends.
             for (; j < TASK_REGISTRATION_LIM; j++)
@@ -596,7 +596,7 @@ namespace P03VC1
             string l_ret = null;
             // The value 0 means a free-text dialog, 1 to 22 a combo list, and 101 to 106 the
             // numeric dialogs. Values from 23 to 100 pass this check but show nothing.
-            if (0 > dispinfo2 || dispinfo2 > 106)
+            if (0 > dispinfo2 || dispinfo2 > DISP_INFO2_DIALOGBOX_MAX)
                 return l_ret;
             if (Data[itemNo, dispChNo].IsEnable == false)
                 return l_ret;
@@ -1099,7 +1099,7 @@ namespace P03VC1
             m_Lock = new object();
             m_VcNum = 0;
             m_VcFilePath = "";
-            m_BufferSize = 1024;
+            m_BufferSize = CCom1.BUFFER_SIZE_DEFAULT;
             m_IsActCom = false;
 
             m_ComThread = null;
