@@ -50,10 +50,10 @@ namespace N01Report
             bool isResult = true;
 
             this.ResultDataListList = new List<List<double>>();
-            foreach (List<double> dataListCopy in resultDataListList)
+            foreach (List<double> sourceDataList in resultDataListList)
             {
                 List<double> dataList = new List<double>();
-                foreach (double data in dataListCopy)
+                foreach (double data in sourceDataList)
                 {
                     dataList.Add(data);
                 }
@@ -185,7 +185,7 @@ namespace N01Report
                     if (indexRecord + 1 <= recordList.Count - 1)
                     {
                         decimal numerator = (decimal)recordList[recordList.Count - 1].DataArray[indexCh] - (decimal)recordList[0].DataArray[indexCh];
-                        decimal denominator = (decimal)(recordList.Count - 1) * (decimal)sampleTime - (decimal)0 * (decimal)sampleTime;
+                        decimal denominator = (decimal)(recordList.Count - 1) * sampleTime - (decimal)0 * sampleTime;
                         valueAveArray[indexCh] = numerator / denominator;
                     }
                 }
@@ -238,7 +238,7 @@ namespace N01Report
                             valueDiff = 0;
                         }
 
-                        valueMaxArray[indexCh] = Math.Max(valueMaxArray[indexCh], valueDiff / (decimal)sampleTime);
+                        valueMaxArray[indexCh] = Math.Max(valueMaxArray[indexCh], valueDiff / sampleTime);
                     }
                 }
 

@@ -347,8 +347,8 @@ namespace N01Report
 			public void InitialSetPointGC(List<string> recipeTextList, List<string> zoneTextList)
 			{
 				int index;
-				string textSuffix;
-				string suffix;
+				string numberedPrefix;
+				string namePrefix;
 				string title;
 
 				SetPointGC = new List<CNwsReport.CItemGroup>();
@@ -373,21 +373,21 @@ namespace N01Report
 				{
 					// The item is built with a numbered name such as "レシピ1:". Text is then
 					// replaced with the recipe's own name plus the field title.
-					textSuffix = "レシピ" + (1 + index).ToString() + ":"; //➊レシピフルネーム作成ここから
-					suffix = recipeTextList[index] + ":";
+					numberedPrefix = "レシピ" + (1 + index).ToString() + ":"; //➊レシピフルネーム作成ここから
+					namePrefix = recipeTextList[index] + ":";
 					title = "ファン設定";
 					// Item ids run GC02 to GC31. For example, recipe index 2 with field 1 gives
 					// slot 7 and id "GC09".
-					itemGroupGc2.ItemArray[index * CGC.COUNT_GROUP2 + 0] = new CNwsReport.CItem("GC" + (2 + index*CGC.COUNT_GROUP2 + 0).ToString("d2"), 0, 0, 8, 20, textSuffix + title, true, 0.0); //➊レシピフルネーム作成ここまで
-					itemGroupGc2.ItemArray[index*CGC.COUNT_GROUP2 + 0].Text = suffix + title;
+					itemGroupGc2.ItemArray[index * CGC.COUNT_GROUP2 + 0] = new CNwsReport.CItem("GC" + (2 + index*CGC.COUNT_GROUP2 + 0).ToString("d2"), 0, 0, 8, 20, numberedPrefix + title, true, 0.0); //➊レシピフルネーム作成ここまで
+					itemGroupGc2.ItemArray[index*CGC.COUNT_GROUP2 + 0].Text = namePrefix + title;
 
 					title = "上面温度設定[℃]";
-					itemGroupGc2.ItemArray[index*CGC.COUNT_GROUP2 + 1] = new CNwsReport.CItem("GC" + (2 + index*CGC.COUNT_GROUP2 + 1).ToString("d2"), 0, 0, 8, 20, textSuffix + title, true, 0.0);
-					itemGroupGc2.ItemArray[index*CGC.COUNT_GROUP2 + 1].Text = suffix + title;
+					itemGroupGc2.ItemArray[index*CGC.COUNT_GROUP2 + 1] = new CNwsReport.CItem("GC" + (2 + index*CGC.COUNT_GROUP2 + 1).ToString("d2"), 0, 0, 8, 20, numberedPrefix + title, true, 0.0);
+					itemGroupGc2.ItemArray[index*CGC.COUNT_GROUP2 + 1].Text = namePrefix + title;
 
 					title = "下面温度設定[℃]";
-					itemGroupGc2.ItemArray[index*CGC.COUNT_GROUP2 + 2] = new CNwsReport.CItem("GC" + (2 + index*CGC.COUNT_GROUP2 + 2).ToString("d2"), 0, 0, 8, 20, textSuffix + title, true, 0.0);
-					itemGroupGc2.ItemArray[index*CGC.COUNT_GROUP2 + 2].Text = suffix + title;
+					itemGroupGc2.ItemArray[index*CGC.COUNT_GROUP2 + 2] = new CNwsReport.CItem("GC" + (2 + index*CGC.COUNT_GROUP2 + 2).ToString("d2"), 0, 0, 8, 20, numberedPrefix + title, true, 0.0);
+					itemGroupGc2.ItemArray[index*CGC.COUNT_GROUP2 + 2].Text = namePrefix + title;
 				}
 
 				SetPointGC.Add(itemGroupGc2);

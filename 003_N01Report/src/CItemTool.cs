@@ -246,7 +246,7 @@ namespace N01Report
         {
             // scan name element node.
             int number;
-            bool enableNotSetting;
+            bool flagValue;
             foreach (XmlNode node in node1.ChildNodes)
             {
                 switch (node.Name)
@@ -269,8 +269,8 @@ namespace N01Report
                         }
                         break;
                     case "ReportFileFormatPathAndName":
-                        bool.TryParse(((XmlElement)node).GetAttribute("Enable"), out enableNotSetting);
-                        baseSetting.IsEnableReportFileFormat = enableNotSetting;
+                        bool.TryParse(((XmlElement)node).GetAttribute("Enable"), out flagValue);
+                        baseSetting.IsEnableReportFileFormat = flagValue;
                         baseSetting.ReportFileFormatPathAndName = node.InnerText;
                         break;
                     case "Page":
@@ -286,16 +286,16 @@ namespace N01Report
                         ReadXmlBaseSettingPage(node, baseSetting, iPage);
                         break;
                     case "IsStandardReport":
-                        bool.TryParse(node.InnerText, out enableNotSetting);
-                        baseSetting.IsStandardReport = enableNotSetting;
+                        bool.TryParse(node.InnerText, out flagValue);
+                        baseSetting.IsStandardReport = flagValue;
                         break;
                     case "ResultIndicateMark":
-                        bool.TryParse(((XmlElement)node).GetAttribute("IsRedCharacter"), out enableNotSetting);
-                        baseSetting.IndicateMark.IsRedCharacter = enableNotSetting;
-                        bool.TryParse(((XmlElement)node).GetAttribute("IsBoldCharacter"), out enableNotSetting);
-                        baseSetting.IndicateMark.IsBoldCharacter = enableNotSetting;
-                        bool.TryParse(((XmlElement)node).GetAttribute("IsAddMark"), out enableNotSetting);
-                        baseSetting.IndicateMark.IsAddMark = enableNotSetting;
+                        bool.TryParse(((XmlElement)node).GetAttribute("IsRedCharacter"), out flagValue);
+                        baseSetting.IndicateMark.IsRedCharacter = flagValue;
+                        bool.TryParse(((XmlElement)node).GetAttribute("IsBoldCharacter"), out flagValue);
+                        baseSetting.IndicateMark.IsBoldCharacter = flagValue;
+                        bool.TryParse(((XmlElement)node).GetAttribute("IsAddMark"), out flagValue);
+                        baseSetting.IndicateMark.IsAddMark = flagValue;
                         break;
                     case "ChennelText":
                         int.TryParse(((XmlElement)node).GetAttribute("ch"), out number);
@@ -347,7 +347,7 @@ namespace N01Report
         {
             bool flag = true;
             int number;
-            bool enableNotSetting;
+            bool flagValue;
             // Every child node is cast to XmlElement, so the Group node must contain only
             // elements.
             foreach (XmlElement element1 in node2.ChildNodes)
@@ -362,8 +362,8 @@ namespace N01Report
                         number--;
                     }
                     itemGroupList[number].Title = element1.GetAttribute("Title");
-                    bool.TryParse(element1.GetAttribute("IsEnableStandard"), out enableNotSetting);
-                    itemGroupList[number].IsEnableStandard = enableNotSetting;
+                    bool.TryParse(element1.GetAttribute("IsEnableStandard"), out flagValue);
+                    itemGroupList[number].IsEnableStandard = flagValue;
                     var itemArray = itemGroupList[number].ItemArray;
                     foreach (XmlElement element2 in element1.ChildNodes)
                     {
@@ -393,7 +393,7 @@ namespace N01Report
         {
             bool flag = true;
             int number;
-            bool enableNotSetting;
+            bool flagValue;
             CNwsReport.CItem item = GetItemFromItemArray(node4.GetAttribute("Id"), itemArray);
             foreach (XmlElement element3 in node4.ChildNodes)
             {
@@ -410,8 +410,8 @@ namespace N01Report
                             break;
                         }
                         item.Text = element3.GetAttribute("Text");
-                        bool.TryParse(element3.GetAttribute("Enable"), out enableNotSetting);
-                        item.IsEnable = enableNotSetting;
+                        bool.TryParse(element3.GetAttribute("Enable"), out flagValue);
+                        item.IsEnable = flagValue;
                         break;
                     case "Attribute":
                         int.TryParse(element3.GetAttribute("Page"), out number);
@@ -428,16 +428,16 @@ namespace N01Report
                         int.TryParse(element3.GetAttribute("DataR"), out number); item.PositionData.Row = number;
                         int.TryParse(element3.GetAttribute("Step"), out number);
                         item.Step = number;
-                        bool.TryParse(element3.GetAttribute("IsVertical"), out enableNotSetting);
-                        item.IsVertical = enableNotSetting;
+                        bool.TryParse(element3.GetAttribute("IsVertical"), out flagValue);
+                        item.IsVertical = flagValue;
                         int.TryParse(element3.GetAttribute("EnableCount"), out number);
                         item.EnableCount = number;
                         break;
                     // A stored IsSetting that differs from the item's flag makes the method return
                     // false. The data values below are still copied before the loop stops.
                     case "Data":
-                        bool.TryParse(element3.GetAttribute("IsSetting"), out enableNotSetting);
-                        if (item.IsSetting != enableNotSetting)
+                        bool.TryParse(element3.GetAttribute("IsSetting"), out flagValue);
+                        if (item.IsSetting != flagValue)
                         {
                             flag = false;
                         }
@@ -476,7 +476,7 @@ namespace N01Report
             AppendDataGridViewReportSetting(dataGridView, itemGroup);
             // Puts the cursor on the Page column of the first row, since ID and Name are
             // read-only. At least one item row is assumed.
-            dataGridView.CurrentCell = dataGridView[2, 0];
+            dataGridView.CurrentCell = dataGridView[CCol.PAGE, 0];
         }
 
         private static void InitialDataGridViewReportSetting(DataGridView dataGridView)
@@ -655,7 +655,7 @@ namespace N01Report
         {
             bool flag = false;
             int number;
-            bool enableNotSetting;
+            bool flagValue;
 
             for (int i = indexRow; i < itemArray.Length; i++)
             {
@@ -701,10 +701,10 @@ namespace N01Report
                     itemArray[i].Step = number;
                     flag = true;
                 }
-                bool.TryParse(dataGridView.Rows[i].Cells[CCol.ISVERTICAL].Value.ToString(), out enableNotSetting);
-                if (itemArray[i].IsVertical != enableNotSetting)
+                bool.TryParse(dataGridView.Rows[i].Cells[CCol.ISVERTICAL].Value.ToString(), out flagValue);
+                if (itemArray[i].IsVertical != flagValue)
                 {
-                    itemArray[i].IsVertical = enableNotSetting;
+                    itemArray[i].IsVertical = flagValue;
                     flag = true;
                 }
                 int.TryParse(dataGridView.Rows[i].Cells[CCol.COUNT].Value.ToString(), out number);

@@ -113,18 +113,18 @@ namespace N01Report
         private void UpdateJudge1Preheat()
         {
             var conditionGroup = NwsReport.ReflowFileXml.ItemGroupList.Judge1ConditionRG[0].ItemArray;
-            var reslut = NwsReport.ReflowFileXml.ItemGroupList.Judge1ResultRE[2];
+            var result = NwsReport.ReflowFileXml.ItemGroupList.Judge1ResultRE[2];
             var profileArray = CProfile.CreateProfileArray(conditionGroup, true, 0);
 
-            CheckProfileUp(reslut.ItemArray[0], profileArray);
+            CheckProfileUp(result.ItemArray[0], profileArray);
             profileArray = CProfile.CreateProfileArray(conditionGroup, true, 4);
-            CheckProfileUp(reslut.ItemArray[1], profileArray);
+            CheckProfileUp(result.ItemArray[1], profileArray);
             profileArray = CProfile.CreateProfileArray(conditionGroup, true, 8);
-            CheckProfileUp(reslut.ItemArray[2], profileArray);
+            CheckProfileUp(result.ItemArray[2], profileArray);
             profileArray = CProfile.CreateProfileArray(conditionGroup, true, 12);
-            CheckProfileUp(reslut.ItemArray[3], profileArray);
+            CheckProfileUp(result.ItemArray[3], profileArray);
             profileArray = CProfile.CreateProfileArray(conditionGroup, true, 16);
-            CheckProfileUp(reslut.ItemArray[4], profileArray);
+            CheckProfileUp(result.ItemArray[4], profileArray);
         }
 
 

@@ -944,28 +944,28 @@ namespace N01Report
                 for (int valueCount = 0; valueCount < 30; valueCount++)    // ゾーン用のGroup全ての要素数
                 {
                     // 計算を用いてRC02～RC31に登録する
-                    string str1 = "レシピ" + (1 + recipeCount).ToString() + ":";
+                    string numberedPrefix = "レシピ" + (1 + recipeCount).ToString() + ":";
                     // The constructor label uses the recipe number ("レシピ3:"). Text is then
                     // overwritten with the recipe name from the list.
-                    string str2 = recipeTextList[recipeCount] + ":";      // レシピ名称
+                    string namePrefix = recipeTextList[recipeCount] + ":";      // レシピ名称
 
                     itemName = "ファン設定";
                     // The id is the slot plus 2, formatted to two digits, so slot 0 is RC02 and
                     // slot 29 is RC31.
-                    itemGroup.ItemArray[valueCount] = new CNwsReport.CItem("RC" + (valueCount + 2).ToString("d2"), 0, 0, 8, 20, str1 + itemName, true, 0.0);
-                    itemGroup.ItemArray[valueCount].Text = str2 + itemName;               // レシピ名称
+                    itemGroup.ItemArray[valueCount] = new CNwsReport.CItem("RC" + (valueCount + 2).ToString("d2"), 0, 0, 8, 20, numberedPrefix + itemName, true, 0.0);
+                    itemGroup.ItemArray[valueCount].Text = namePrefix + itemName;               // レシピ名称
                     // This skips the loop's own increment to the next slot for the top-surface
                     // item.
                     valueCount++;
 
                     itemName = "上面温度設定[℃]";
-                    itemGroup.ItemArray[valueCount] = new CNwsReport.CItem("RC" + (valueCount + 2).ToString("d2"), 0, 0, 8, 20, str1 + itemName, true, 0.0);
-                    itemGroup.ItemArray[valueCount].Text = str2 + itemName;               // レシピ名称
+                    itemGroup.ItemArray[valueCount] = new CNwsReport.CItem("RC" + (valueCount + 2).ToString("d2"), 0, 0, 8, 20, numberedPrefix + itemName, true, 0.0);
+                    itemGroup.ItemArray[valueCount].Text = namePrefix + itemName;               // レシピ名称
                     valueCount++;
 
                     itemName = "下面温度設定[℃]";
-                    itemGroup.ItemArray[valueCount] = new CNwsReport.CItem("RC" + (valueCount + 2).ToString("d2"), 0, 0, 8, 20, str1 + itemName, true, 0.0);
-                    itemGroup.ItemArray[valueCount].Text = str2 + itemName;               // レシピ名称
+                    itemGroup.ItemArray[valueCount] = new CNwsReport.CItem("RC" + (valueCount + 2).ToString("d2"), 0, 0, 8, 20, numberedPrefix + itemName, true, 0.0);
+                    itemGroup.ItemArray[valueCount].Text = namePrefix + itemName;               // レシピ名称
 
                     // Only this counter moves to the next recipe. The loop's own increment moves
                     // valueCount past the bottom-surface slot.

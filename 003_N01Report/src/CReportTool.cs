@@ -188,13 +188,13 @@ namespace N01Report
                     {
                         // Limits are applied after each write, so each cell ends up with the
                         // clamped value rather than the raw text.
-                        foreach (DataGridViewCell column in dataGridView.SelectedCells)
+                        foreach (DataGridViewCell cell in dataGridView.SelectedCells)
                         {
-                            column.Value = dataString;
+                            cell.Value = dataString;
 
                             if (itemGroupListList != null)
                             {
-                                CItemTool.LimitReportFileData(dataGridView, column.RowIndex, column.ColumnIndex,
+                                CItemTool.LimitReportFileData(dataGridView, cell.RowIndex, cell.ColumnIndex,
                                     itemGroupListList);
                             }
                         }

@@ -59,12 +59,12 @@ namespace N01Report
 
     private void AppendDataGridViewListList(Int32 count)
     {
-      var di_e = new List<DataGridView>();
+      var dataGridViewList = new List<DataGridView>();
       for (var i=0; i< count; i++)
       {
-        di_e.Add(CTablePage.CreateDataGridView());
+        dataGridViewList.Add(CTablePage.CreateDataGridView());
       }
-      this.DataGridViewListList.Add(di_e);
+      this.DataGridViewListList.Add(dataGridViewList);
     }
     
     private enum TABLE1
@@ -82,7 +82,7 @@ namespace N01Report
 
     public void UpdateView()
     {
-      var original_width = 0;
+      var indexTabPage = 0;
       List<DataGridView> dataGridViewList;
       CGeneralXml.CItemGroupList item_group_list = NwsReport.GeneralFileXml.ItemGroupList;
       CItemTool.CIndicateMark indicateMark = NwsReport.GeneralFileXml.BaseSetting.IndicateMark;
@@ -101,7 +101,7 @@ namespace N01Report
       else
       {
         // Page 1 is present here, so it is at index 0 and the returned 1 becomes page 2's index.
-        original_width = AdjustPlacement(original_width, 0);
+        indexTabPage = AdjustPlacement(indexTabPage, 0);
       }
       // TabPage2
       dataGridViewList = this.DataGridViewListList[1];
@@ -113,8 +113,8 @@ namespace N01Report
       }
       else
       {
-        // If page 1 was removed, original_width is still 0, which is now page 2's position.
-        AdjustPlacement(original_width, 1);
+        // If page 1 was removed, indexTabPage is still 0, which is now page 2's position.
+        AdjustPlacement(indexTabPage, 1);
       }
 
       this.toolStripStatusLabel1.Text = "";
