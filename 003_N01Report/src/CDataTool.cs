@@ -128,9 +128,8 @@ namespace N01Report
             }
             else if (currentCell == null)
             {
-                // Column 4 is CCol.DATA_TOP. The first setting item keeps the cursor, and later
-                // items leave it unchanged.
-                currentCell = dataGridView[4, dataGridView.Rows.Count - 1];
+                // The first setting item keeps the cursor, and later items leave it unchanged.
+                currentCell = dataGridView[CCol.DATA_TOP, dataGridView.Rows.Count - 1];
             }
 
             return currentCell;

@@ -88,7 +88,6 @@ namespace N01Report
             // Establish the element.
             InitializeComponent();
 
-            // #3.3.5.2.3
             this.ViewReflowData = viewReflowData;
             this.NwsReport = nwsReport;
             // Cached once here, so UpdateData and the save path keep working on this object even
