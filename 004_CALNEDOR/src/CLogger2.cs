@@ -177,7 +177,7 @@ namespace CALNEDOR {
 					this.LogData.UpdateStaisticsForm();
 					// Only status 2 writes to the file and plots; other statuses update the live
 					// view and statistics only.
-					if (this.Status == 2) {
+					if (this.Status == STATUS2_LOGGING) {
 						if (this.IsLogStart) {
 							this.IsLogStart = false;
 						}
@@ -322,14 +322,14 @@ namespace CALNEDOR {
 			switch (this.Cfg.LogCfg.CycleTimeUnit) {
 				case 0: {
 					this.LogCycleTime = this.Cfg.LogCfg.CycleTime;
-					this.Timer1.Interval = 10;
+					this.Timer1.Interval = TIMER1SET_MSEC;
 					return;
 				}
 				default: {
 					// For second-based units the cycle is stored in milliseconds; a CycleTime of 5
 					// gives 5000 ms and a target of 5 second changes.
 					this.LogCycleTime = this.Cfg.LogCfg.CycleTime * 1000;
-					this.Timer1.Interval = 100;
+					this.Timer1.Interval = TIMER1SET_SEC;
 					this.Timer1CounterSet = this.LogCycleTime / 1000;
 					return;
 				}
@@ -387,35 +387,35 @@ namespace CALNEDOR {
 				FileInfo fileInfo = new FileInfo(vcName);
 				// Removes the extension so the name matches the per-file config folder.
 				vcName = vcName.Remove(vcName.Length - fileInfo.Extension.Length, fileInfo.Extension.Length);
-				string str = src + "\\" + vcName;
-				string str1 = dst + "\\" + vcName;
+				string srcFolder = src + "\\" + vcName;
+				string dstFolder = dst + "\\" + vcName;
 				// Copies the three config files only if the source folder exists. A copy fails,
 				// and is ignored, when the destination file already exists.
-				if (Directory.Exists(str)) {
-					Directory.CreateDirectory(str1);
-					string str2 = str + "\\P09LogCfg.p09";
-					string str3 = str1 + "\\P09LogCfg.p09";
-					if (File.Exists(str2)) {
+				if (Directory.Exists(srcFolder)) {
+					Directory.CreateDirectory(dstFolder);
+					string srcFile = srcFolder + "\\P09LogCfg.p09";
+					string dstFile = dstFolder + "\\P09LogCfg.p09";
+					if (File.Exists(srcFile)) {
 						try {
-							File.Copy(str2, str3);
+							File.Copy(srcFile, dstFile);
 						}
 						catch {
 						}
 					}
-					str2 = str + "\\P09PenCfg.p09";
-					str3 = str1 + "\\P09PenCfg.p09";
-					if (File.Exists(str2)) {
+					srcFile = srcFolder + "\\P09PenCfg.p09";
+					dstFile = dstFolder + "\\P09PenCfg.p09";
+					if (File.Exists(srcFile)) {
 						try {
-							File.Copy(str2, str3);
+							File.Copy(srcFile, dstFile);
 						}
 						catch {
 						}
 					}
-					str2 = str + "\\P09ViewCfg.p09";
-					str3 = str1 + "\\P09ViewCfg.p09";
-					if (File.Exists(str2)) {
+					srcFile = srcFolder + "\\P09ViewCfg.p09";
+					dstFile = dstFolder + "\\P09ViewCfg.p09";
+					if (File.Exists(srcFile)) {
 						try {
-							File.Copy(str2, str3);
+							File.Copy(srcFile, dstFile);
 						}
 						catch {
 						}
@@ -442,11 +442,11 @@ namespace CALNEDOR {
 		/// </summary>
 		private void Timer2_Tick(object sender, EventArgs e) {
 			if (this.IsComActive) {
-				bool flag;
-				bool flag1 = this.Timer2DoCommunication(out flag);
-				this.Timer2CheckTimeout(flag1);
-				if (flag1) {
-					if (flag) {
+				bool isGetData;
+				bool isComOk = this.Timer2DoCommunication(out isGetData);
+				this.Timer2CheckTimeout(isComOk);
+				if (isComOk) {
+					if (isGetData) {
 						this.Timer2UpdateGraph(true);
 						return;
 					}
@@ -458,12 +458,12 @@ namespace CALNEDOR {
 		private bool Timer2DoCommunication(out bool isGetData) {
 			bool flag;
 			switch (this.Status) {
-				case 1: {
+				case STATUS1_MONITOR: {
 					flag = this.MonitorUseNwsCom();
 					isGetData = true;
 					break;
 				}
-				case 2: {
+				case STATUS2_LOGGING: {
 					if (this.NwsCom.MRA02F8_LoggingCommand != 1) {
 						// While the device has not yet reached logging command state 1, each
 						// timeout is widened by two sampling periods. For example, a 10 s setting
@@ -499,7 +499,7 @@ namespace CALNEDOR {
 				else {
 					// A wireless timeout is raised only while the link itself still answers. The
 					// -2 s bias means a 10 s setting trips after 8 s with the wireless flag at 0.
-					long wirelessTimeoutTime = (long)(this.WirelessTimeoutTime + -2) * 1000;
+					long wirelessTimeoutTime = (long)(this.WirelessTimeoutTime + WIRELESS_TIMEOUT_COUNTER_BIAS) * 1000;
 					long elapsedMilliseconds = this.WirelessTimeoutStopwatch.ElapsedMilliseconds;
 					if (wirelessTimeoutTime <= elapsedMilliseconds) {
 						this.WirelessTimeoutTime = this.ViewMainFrame.BasicOperation.WirelessTimeoutSetting;
@@ -515,9 +515,9 @@ namespace CALNEDOR {
 				// The link allowance subtracts the time already spent inside the transport's own
 				// retries, plus a 1 s bias. For example, a 10 s setting with a 2 s timeout and 1
 				// retry gives (10+1-4)*1000 = 7000 ms.
-				long single = (long)(this.ComTimeoutTime + 1 - this.Vc.Com.Set.TimeoutTime * (1 + this.Vc.Com.Set.RetryCount)) * 1000;
-				long num = this.ComTimeoutStopwatch.ElapsedMilliseconds;
-				if (single <= num) {
+				long comTimeoutMilliseconds = (long)(this.ComTimeoutTime + COM_TIMEOUT_COUNTER_BIAS - this.Vc.Com.Set.TimeoutTime * (1 + this.Vc.Com.Set.RetryCount)) * 1000;
+				long elapsedMilliseconds = this.ComTimeoutStopwatch.ElapsedMilliseconds;
+				if (comTimeoutMilliseconds <= elapsedMilliseconds) {
 					this.IsComTimeout = true;
 					this.ComTimeoutTime = this.ViewMainFrame.BasicOperation.ComTimeoutSetting;
 					this.ComTimeoutStopwatch.Restart();
@@ -528,24 +528,24 @@ namespace CALNEDOR {
 		}
 
 		private void Timer2UpdateGraph(bool isOk) {
-			bool flag;
-			bool flag1;
-			bool flag2;
-			if (this.CheckUpdate(isOk, out flag, out flag1, out flag2)) {
+			bool isUpdateData;
+			bool isUpdateLiveGraph;
+			bool isPlotLiveGraph;
+			if (this.CheckUpdate(isOk, out isUpdateData, out isUpdateLiveGraph, out isPlotLiveGraph)) {
 				// On a timeout the pen values are blanked, so the live graph shows a gap instead
 				// of repeating the last reading.
 				for (int i = 0; i < this.Cfg.PenCfg.PenCount; i++) {
 					this.LogData.Record.Data[i] = "";
 				}
 			}
-			if (flag) {
+			if (isUpdateData) {
 				this.LogData.UpdateStaisticsForm();
 				this.LogFile.AppendFileRecord();
 			}
-			if (flag1) {
+			if (isUpdateLiveGraph) {
 				this.ViewMainFrame.UpdateLiveGraph();
 			}
-			if (flag2) {
+			if (isPlotLiveGraph) {
 				this.ViewMainFrame.PlotLiveGraph();
 			}
 		}
@@ -558,7 +558,7 @@ namespace CALNEDOR {
 				return true;
 			}
 			switch (this.Status) {
-				case 2: {
+				case STATUS2_LOGGING: {
 					isUpdateData = isOk;
 					break;
 				}
@@ -580,15 +580,15 @@ namespace CALNEDOR {
 				this.ComTimeoutStopwatch.Restart();
 				DateTime now = DateTime.Now;
 				for (int i = 0; i < this.Cfg.PenCfg.PenCount; i++) {
-					CPen item = this.Cfg.PenCfg.Pen[i];
-					if (!this.IsReferenceLinePen(item.GraphNum, i)) {
+					CPen pen = this.Cfg.PenCfg.Pen[i];
+					if (!this.IsReferenceLinePen(pen.GraphNum, i)) {
 						string str = "d";
 						// A positive decimal-point count selects fixed-point format ("f2" for 2);
 						// otherwise an integer format is used.
-						if (0 < this.NwsCom.MRA0022_DecimalPoint[item.ChNum].Data) {
-							str = string.Concat("f", this.NwsCom.MRA0022_DecimalPoint[item.ChNum].Data);
+						if (0 < this.NwsCom.MRA0022_DecimalPoint[pen.ChNum].Data) {
+							str = string.Concat("f", this.NwsCom.MRA0022_DecimalPoint[pen.ChNum].Data);
 						}
-						this.Vc.Data[item.ItemNum, item.ChNum].Str = this.NwsCom.MRA0000_Pv[item.ChNum].ToString(str);
+						this.Vc.Data[pen.ItemNum, pen.ChNum].Str = this.NwsCom.MRA0000_Pv[pen.ChNum].ToString(str);
 					}
 				}
 				this.LogData.AppendRecordFromCom(now);
@@ -613,22 +613,22 @@ namespace CALNEDOR {
 		private void AppendFileRecord(int loggingNumber) {
 			CNwsCom.CLoggingData loggingData = this.NwsCom.MRA0090_LoggingData[loggingNumber];
 			for (int i = 0; i < this.Cfg.PenCfg.PenCount; i++) {
-				CPen item = this.Cfg.PenCfg.Pen[i];
+				CPen pen = this.Cfg.PenCfg.Pen[i];
 				string str = "f0";
-				int itemNum = item.ItemNum;
+				int itemNum = pen.ItemNum;
 				// Item 34 and item 35 pens are reference lines. They take the low or high bound
 				// rather than a measured value.
 				if (itemNum == CVCFile.CPROFILE_ITEM_NUM_AREA_LOW) {
-					this.Vc.Data[item.ItemNum, item.ChNum].Str = this.GetLow(item, loggingNumber);
+					this.Vc.Data[pen.ItemNum, pen.ChNum].Str = this.GetLow(pen, loggingNumber);
 				}
 				else if (itemNum != CVCFile.CPROFILE_ITEM_NUM_AREA_HIGH) {
-					if (!this.IsReferenceLinePen(item.GraphNum, i) && 0 < this.NwsCom.MRA0022_DecimalPoint[item.ChNum].Data) {
-						str = string.Concat("f", this.NwsCom.MRA0022_DecimalPoint[item.ChNum].Data);
+					if (!this.IsReferenceLinePen(pen.GraphNum, i) && 0 < this.NwsCom.MRA0022_DecimalPoint[pen.ChNum].Data) {
+						str = string.Concat("f", this.NwsCom.MRA0022_DecimalPoint[pen.ChNum].Data);
 					}
-					this.Vc.Data[item.ItemNum, item.ChNum].Str = loggingData.Data[item.ChNum].ToString(str);
+					this.Vc.Data[pen.ItemNum, pen.ChNum].Str = loggingData.Data[pen.ChNum].ToString(str);
 				}
 				else {
-					this.Vc.Data[item.ItemNum, item.ChNum].Str = this.GetHigh(item, loggingNumber);
+					this.Vc.Data[pen.ItemNum, pen.ChNum].Str = this.GetHigh(pen, loggingNumber);
 				}
 			}
 			this.LogData.AppendRecordFromCom(loggingData.Time);
@@ -669,16 +669,16 @@ namespace CALNEDOR {
 			this.Timer2 = new System.Windows.Forms.Timer();
 			this.Timer2.Tick += Timer2_Tick;
 			switch (this.Status) {
-				case 1: {
-					this.Timer2.Interval = 1000;
+				case STATUS1_MONITOR: {
+					this.Timer2.Interval = TIMER2_INTERVAL_FOR_MONITOR;
 					break;
 				}
-				case 2: {
-					this.Timer2.Interval = 180;
+				case STATUS2_LOGGING: {
+					this.Timer2.Interval = TIMER2_INTERVAL_FOR_LOGGING;
 					break;
 				}
 				default: {
-					this.Timer2.Interval = 1000;
+					this.Timer2.Interval = TIMER2_INTERVAL_FOR_MONITOR;
 					break;
 				}
 			}
