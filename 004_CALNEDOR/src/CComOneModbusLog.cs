@@ -25,24 +25,24 @@ namespace CALNEDOR {
 			try {
 				// Two files are used in rotation. The older one is deleted and reused, and if only
 				// file A exists, B is started. When the timestamps are equal, B is overwritten.
-				string item = System.Windows.Forms.Application.StartupPath + "\\CALNEDOR_ComLogA.csv";
-				string str = System.Windows.Forms.Application.StartupPath + "\\CALNEDOR_ComLogB.csv";
-				if (File.Exists(item)) {
-					if (File.Exists(str)) {
-						if (DateTime.Compare(File.GetLastWriteTime(item), File.GetLastWriteTime(str)) >= 0) {
-							this.FilePathAndName = str;
+				string fileAPath = System.Windows.Forms.Application.StartupPath + "\\" + FILEA_NAME;
+				string fileBPath = System.Windows.Forms.Application.StartupPath + "\\" + FILEB_NAME;
+				if (File.Exists(fileAPath)) {
+					if (File.Exists(fileBPath)) {
+						if (DateTime.Compare(File.GetLastWriteTime(fileAPath), File.GetLastWriteTime(fileBPath)) >= 0) {
+							this.FilePathAndName = fileBPath;
 						}
 						else {
-							this.FilePathAndName = item;
+							this.FilePathAndName = fileAPath;
 						}
 						File.Delete(this.FilePathAndName);
 					}
 					else {
-						this.FilePathAndName = str;
+						this.FilePathAndName = fileBPath;
 					}
 				}
 				else {
-					this.FilePathAndName = item;
+					this.FilePathAndName = fileAPath;
 				}
 				this.AppendText("Date,Time,Item");
 				return true;

@@ -363,16 +363,16 @@ namespace CALNEDOR
         {
             public int Compare(object object1, object object2)
             {
-                CPenKey fileData1 = (CPenKey)object1;
-                CPenKey fileData2 = (CPenKey)object2;
+                CPenKey penKey1 = (CPenKey)object1;
+                CPenKey penKey2 = (CPenKey)object2;
 
-                if (fileData1.ItemNum == fileData2.ItemNum)
+                if (penKey1.ItemNum == penKey2.ItemNum)
                 {
                     // Subtracting gives the order. This stays correct as long as item and channel
                     // numbers are small non-negative values, where the difference cannot overflow.
-                    return fileData1.ChNum - fileData2.ChNum;
+                    return penKey1.ChNum - penKey2.ChNum;
                 }
-                return fileData1.ItemNum - fileData2.ItemNum;
+                return penKey1.ItemNum - penKey2.ItemNum;
             }
         }
     }

@@ -136,7 +136,6 @@ namespace CALNEDOR
         public bool CreateFile(bool isUpdateFileNameNum)
         {
             bool ret;
-            int form;
 
             if (isUpdateFileNameNum)
             {
@@ -159,10 +158,9 @@ namespace CALNEDOR
 
             try
             {               
-                form = m_Logger.Vc.DispLocate;
                 // The encoding is chosen from the display locale ID. The reader below has to
                 // choose the same encoding or the header text will not read back correctly.
-                switch (form)
+                switch (m_Logger.Vc.DispLocate)
                 {
                     case 1028:
                         // 中国（台湾）・繁体字
@@ -592,17 +590,17 @@ namespace CALNEDOR
             int offset = stringBuffer.IndexOf(',');
 
             string dateString = stringBuffer.Substring(0, offset);
-            string[] d1 = dateString.Split('/');
-            int.TryParse(d1[0], out int year);
-            int.TryParse(d1[1], out int month);
-            int.TryParse(d1[2], out int day);
+            string[] dateParts = dateString.Split('/');
+            int.TryParse(dateParts[0], out int year);
+            int.TryParse(dateParts[1], out int month);
+            int.TryParse(dateParts[2], out int day);
 
-            string[] d2 = (stringBuffer.Remove(0, dateString.Length + 1)).Split(':');
-            int.TryParse(d2[0], out int hour);
-            int.TryParse(d2[1], out int minute);
-            string[] d3 = d2[2].Split(',');
-            int.TryParse(d3[0], out int second);
-            int.TryParse(d3[1], out int millisecond);
+            string[] timeParts = (stringBuffer.Remove(0, dateString.Length + 1)).Split(':');
+            int.TryParse(timeParts[0], out int hour);
+            int.TryParse(timeParts[1], out int minute);
+            string[] secondParts = timeParts[2].Split(',');
+            int.TryParse(secondParts[0], out int second);
+            int.TryParse(secondParts[1], out int millisecond);
             millisecond = millisecond * 10;
             dateTime = new DateTime(year, month, day, hour, minute, second, millisecond);
             return dateTime;

@@ -733,7 +733,7 @@ namespace CALNEDOR
 				ushort[] data = new ushort[NWS_CH_MAX];
 
 				//時間計測（サンプリング周期の2倍（秒）+0.5（秒））
-				long waitSecond = GetWaitTimeForNwsCom(SamplingSecond);
+				long waitMilliseconds = GetWaitTimeForNwsCom(SamplingSecond);
 				Stopwatch stopWatch = new Stopwatch();
 				stopWatch.Start();
 				do
@@ -779,7 +779,7 @@ namespace CALNEDOR
 						is_modbus_success = false;
 						break;
 					}
-				} while (stopWatch.ElapsedMilliseconds < waitSecond);
+				} while (stopWatch.ElapsedMilliseconds < waitMilliseconds);
 				stopWatch.Stop();
 			}
 			return is_modbus_success;
@@ -997,13 +997,13 @@ namespace CALNEDOR
 			bool is_modbus_success = true;
 
 			//時間計測（サンプリング周期の2倍（秒）+0.5（秒））
-			long waitSecond = GetWaitTimeForNwsCom(SamplingSecond);
+			long waitMilliseconds = GetWaitTimeForNwsCom(SamplingSecond);
 			Stopwatch stopWatch = new Stopwatch();
 			stopWatch.Start();
 			do
 			{
 				//2サンプリング周期の時間を待機しても反映されなかった
-				if (waitSecond < stopWatch.ElapsedMilliseconds)
+				if (waitMilliseconds < stopWatch.ElapsedMilliseconds)
 				{
 					is_modbus_success = false;
 					break;
