@@ -397,7 +397,7 @@ namespace CALNEDOR
             SelItem(this.treeView1.SelectedNode);
 
             this.dataGridView1.CurrentCell.Selected = false;
-            this.dataGridView1.Rows[m_CurrentPenNum].Cells[1].Selected = true;
+            this.dataGridView1.Rows[m_CurrentPenNum].Cells[COL1_ITEM].Selected = true;
             return;
         }
 
@@ -409,8 +409,8 @@ namespace CALNEDOR
             }
             // DragEventArgs gives screen coordinates, so they are converted to grid coordinates
             // before the hit test.
-            Point screenPoint = dataGridView1.PointToClient(new Point(e.X, e.Y));
-            var pos = dataGridView1.HitTest(screenPoint.X, screenPoint.Y);
+            Point clientPoint = dataGridView1.PointToClient(new Point(e.X, e.Y));
+            var pos = dataGridView1.HitTest(clientPoint.X, clientPoint.Y);
             if (pos.Type != DataGridViewHitTestType.Cell)
             {
                 return;
@@ -489,8 +489,8 @@ namespace CALNEDOR
             }
             // Selects the node under the pointer, because the node being dragged is not always the
             // selected one and SelItem reads SelectedNode.
-            Point screenPoint = treeView1.PointToClient(new Point(Control.MousePosition.X, Control.MousePosition.Y));
-            treeView1.SelectedNode = treeView1.GetNodeAt(screenPoint);
+            Point clientPoint = treeView1.PointToClient(new Point(Control.MousePosition.X, Control.MousePosition.Y));
+            treeView1.SelectedNode = treeView1.GetNodeAt(clientPoint);
             // Drags started with any button other than left or right are ignored.
             if ((e.Button == MouseButtons.Left) || (e.Button == MouseButtons.Right))
             {
@@ -746,14 +746,14 @@ namespace CALNEDOR
             for (; i < 1024; i++)
             {
                 m_PenCfgLocal.Pen[i].PenNum = i;
-                dataGridView1.Rows[i].Cells[1].Value = "";
-                dataGridView1.Rows[i].Cells[2].Value = "";
-                dataGridView1.Rows[i].Cells[3].Value = "";
-                dataGridView1.Rows[i].Cells[4].Value = false;
-                dataGridView1.Rows[i].Cells[5].Value = "";
-                dataGridView1.Rows[i].Cells[6].Value = "";
-                dataGridView1.Rows[i].Cells[7].Value = "";
-                dataGridView1.Rows[i].Cells[9].Style.BackColor = m_CurrentCellsBackColor;
+                dataGridView1.Rows[i].Cells[COL1_ITEM].Value = "";
+                dataGridView1.Rows[i].Cells[COL2_ID].Value = "";
+                dataGridView1.Rows[i].Cells[COL3_CH].Value = "";
+                dataGridView1.Rows[i].Cells[COL4_GRAPH_ENABLE].Value = false;
+                dataGridView1.Rows[i].Cells[COL5_GRAPH_NUM].Value = "";
+                dataGridView1.Rows[i].Cells[COL6_AXIS_NUM].Value = "";
+                dataGridView1.Rows[i].Cells[COL7_LINE_WIDTH].Value = "";
+                dataGridView1.Rows[i].Cells[COL9_COLOR].Style.BackColor = m_CurrentCellsBackColor;
             }
             Cursor.Current = oldCursor;
         }
@@ -767,24 +767,24 @@ namespace CALNEDOR
             dataGridView1.Rows[num].Cells[COL0_PEN_NUM].Value = pen.PenNum = num;
             if (true == pen.IsLogEnable)
             {
-                P03VC1.CVC1 mrtr = m_Cfg.Logger.Vc;
-                dataGridView1.Rows[num].Cells[COL1_ITEM].Value = "[" + mrtr.CType[mrtr.ModelNo[pen.ItemNum]].TypeName + "] " + mrtr.ItemName[pen.ItemNum];
+                P03VC1.CVC1 vc = m_Cfg.Logger.Vc;
+                dataGridView1.Rows[num].Cells[COL1_ITEM].Value = "[" + vc.CType[vc.ModelNo[pen.ItemNum]].TypeName + "] " + vc.ItemName[pen.ItemNum];
                 int modelNo = m_Cfg.Logger.Vc.ModelNo[pen.ItemNum];
                 // A channel beyond the model's range cannot be looked up, so the ID is left as it
                 // was and the channel cell is marked yellow.
-                if (pen.ChNum <= mrtr.DispChNumMax[modelNo])
+                if (pen.ChNum <= vc.DispChNumMax[modelNo])
                 {
-                    if (mrtr.Data[pen.ItemNum, pen.ChNum].ControllerItemNum != -1)
+                    if (vc.Data[pen.ItemNum, pen.ChNum].ControllerItemNum != -1)
                     {
                         // The ID is shown as a string for the RKC protocol and as four hex
                         // digits for every other protocol.
-                        switch (mrtr.Config.ProtocolId)
+                        switch (vc.Config.ProtocolId)
                         {
                             case P20VcFileIo1.CDefine.PROTOCOL_ID_0_RKCCOM:
-                                dataGridView1.Rows[num].Cells[COL2_ID].Value = mrtr.DispCh[modelNo, pen.ChNum].CType.StrId[mrtr.Data[pen.ItemNum, pen.ChNum].ControllerItemNum];
+                                dataGridView1.Rows[num].Cells[COL2_ID].Value = vc.DispCh[modelNo, pen.ChNum].CType.StrId[vc.Data[pen.ItemNum, pen.ChNum].ControllerItemNum];
                                 break;
                             default:
-                                dataGridView1.Rows[num].Cells[COL2_ID].Value = mrtr.DispCh[modelNo, pen.ChNum].CType.ValId[mrtr.Data[pen.ItemNum, pen.ChNum].ControllerItemNum].ToString("X4");
+                                dataGridView1.Rows[num].Cells[COL2_ID].Value = vc.DispCh[modelNo, pen.ChNum].CType.ValId[vc.Data[pen.ItemNum, pen.ChNum].ControllerItemNum].ToString("X4");
                                 break;
                         }
                     }
@@ -850,14 +850,14 @@ namespace CALNEDOR
         /// </summary>
         private void treeView1AddNodes(TreeNode treeNode)
         {
-            P03VC1.CVC1 mrtr = m_Cfg.Logger.Vc;
-            while (m_ItemNodeNum <= mrtr.ItemNodeNumMax)
+            P03VC1.CVC1 vc = m_Cfg.Logger.Vc;
+            while (m_ItemNodeNum <= vc.ItemNodeNumMax)
             {
-                if (treeNode.Level == mrtr.ItemNode[m_ItemNodeNum].ItemNodeLevel)
+                if (treeNode.Level == vc.ItemNode[m_ItemNodeNum].ItemNodeLevel)
                 {
-                    string itemNodeName = "[" + mrtr.CType[mrtr.ModelNo[m_ItemNum]].TypeName + "] " + mrtr.ItemNode[m_ItemNodeNum].ItemNodeName;
+                    string itemNodeName = "[" + vc.CType[vc.ModelNo[m_ItemNum]].TypeName + "] " + vc.ItemNode[m_ItemNodeNum].ItemNodeName;
                     treeNode.Nodes.Add(itemNodeName);
-                    if (mrtr.ItemNode[m_ItemNodeNum].IsItemEndNode == false)
+                    if (vc.ItemNode[m_ItemNodeNum].IsItemEndNode == false)
                     {
                         m_ItemNodeNum++;
                         treeView1AddNodes(treeNode.Nodes[treeNode.Nodes.Count - 1]);
@@ -866,13 +866,13 @@ namespace CALNEDOR
                     {
                         TreeNode tmpTreeNode = treeNode.Nodes[treeNode.Nodes.Count - 1];
                         bool addedFlag = false;
-                        for (int i = 0; i < mrtr.ItemNode[m_ItemNodeNum].ItemNumLen; i++)
+                        for (int i = 0; i < vc.ItemNode[m_ItemNodeNum].ItemNumLen; i++)
                         {
-                            if (IsLoggerTarget(mrtr) == true)
+                            if (IsLoggerTarget(vc) == true)
                             {
                                 // The leaf text begins with a four-digit number, which SelItem and
                                 // the drag handler read back with Remove(4).
-                                itemNodeName = m_ItemNum.ToString("d4") + ": " + mrtr.ItemName[m_ItemNum];
+                                itemNodeName = m_ItemNum.ToString("d4") + ": " + vc.ItemName[m_ItemNum];
                                 addedFlag = true;
                             }
                             else
@@ -901,16 +901,16 @@ namespace CALNEDOR
         /// is not blank. An item whose string ID is "--" or empty and whose numeric ID is 65535 is
         /// excluded.
         /// </summary>
-        private bool IsLoggerTarget(P03VC1.CVC1 mrtr)
+        private bool IsLoggerTarget(P03VC1.CVC1 vc)
         {
-            int controllerItemNum = mrtr.Data[m_ItemNum, 0].ControllerItemNum;
-            P03VC1.CCType cType = mrtr.CType[mrtr.ModelNo[m_ItemNum]];
+            int controllerItemNum = vc.Data[m_ItemNum, 0].ControllerItemNum;
+            P03VC1.CCType cType = vc.CType[vc.ModelNo[m_ItemNum]];
             if (cType.LoggerTarget[controllerItemNum] == false)
             {
                 return false;
             }
 
-            if (mrtr.ItemName[m_ItemNum] == " " || mrtr.ItemName[m_ItemNum] == "")
+            if (vc.ItemName[m_ItemNum] == " " || vc.ItemName[m_ItemNum] == "")
             {
                 return false;
             }
@@ -996,7 +996,7 @@ namespace CALNEDOR
                     if (m_PenCfgLocal.Pen[i].IsGraphEnable == true)
                     {
                         graphPenNum[m_PenCfgLocal.Pen[i].GraphNum]++;
-                        if (200 < graphPenNum[m_PenCfgLocal.Pen[i].GraphNum])
+                        if (CGraph.PEN_COUNT_LIM < graphPenNum[m_PenCfgLocal.Pen[i].GraphNum])
                         {
                             dataGridView1.Rows[i].Cells[COL5_GRAPH_NUM].Style.BackColor = Color.Yellow;
                             re = false;
@@ -1040,7 +1040,7 @@ namespace CALNEDOR
                 CPen pen = penCfg.Pen[i];
                 switch (pen.ItemNum)
                 {
-                    case 34:
+                    case CVCFile.CPROFILE_ITEM_NUM_AREA_LOW:
                         {
                             if (0 > referenceLineStart)
                             {
@@ -1061,7 +1061,7 @@ namespace CALNEDOR
                             }
                             break;
                         }
-                    case 35:
+                    case CVCFile.CPROFILE_ITEM_NUM_AREA_HIGH:
                         {
                             if (0 > referenceLineEnd)
                             {
