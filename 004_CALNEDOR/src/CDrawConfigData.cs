@@ -170,7 +170,7 @@ namespace CALNEDOR
             int x = startPoint.X + 10;
             int y = startPoint.Y + 50;
             int h = 80;
-            int prevhalfHeight = fnt.Height;
+            int lineHeight = fnt.Height;
             int diffX = 30;
             int diffY = 15;
 
@@ -228,7 +228,7 @@ namespace CALNEDOR
                     }
                     g.DrawString(name, fnt, brush, drawPoint);
 
-                    drawPoint.Y = drawPoint.Y + prevhalfHeight + 2;
+                    drawPoint.Y = drawPoint.Y + lineHeight + 2;
                     string address;
                     // Narrow boxes use the short "add:" prefix so the address fits.
                     if (w < 120)
@@ -246,7 +246,7 @@ namespace CALNEDOR
                     }
                     g.DrawString(address, fnt, brush, drawPoint);
 
-                    drawPoint.Y = drawPoint.Y + prevhalfHeight + 2;
+                    drawPoint.Y = drawPoint.Y + lineHeight + 2;
                     string channel = String.Format("{0}ch", drawData.device.ChannelCount.ToString());
                     size = g.MeasureString(channel, fnt);
                     if (size.Width < w)

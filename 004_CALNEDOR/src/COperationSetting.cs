@@ -82,7 +82,7 @@ namespace CALNEDOR
             FileFormatVersion = FILE_FORMAT_VERSION;
             WindowProperty = new CWindowProperty();
 
-            LocaleCode = 1041;
+            LocaleCode = CXmlOperationSettingProp.LOCALE_CODE_JA_JP;
         }
 
 

@@ -213,7 +213,7 @@ namespace CALNEDOR
             //result == false -> Default setting
             try
             {
-                bool GraphEnable;
+                bool flagValue;
                 xmlDocPenCfg.Load(m_Cfg.Logger.CfgFolderPath + FILE_NAME);
                 try
                 {
@@ -297,8 +297,8 @@ namespace CALNEDOR
                                             pen[i].PenNum = tempInt;
                                             break;
                                         case "IsGraphEnable":
-                                            bool.TryParse(childNode.InnerText, out GraphEnable);
-                                            pen[i].IsGraphEnable = GraphEnable;
+                                            bool.TryParse(childNode.InnerText, out flagValue);
+                                            pen[i].IsGraphEnable = flagValue;
                                             break;
                                         // GraphNum must stay within 0..9, because CalcGraphCount
                                         // indexes a 10-element array with it.
@@ -333,19 +333,19 @@ namespace CALNEDOR
                                             int.TryParse(childNode.InnerText, out tempInt);
                                             // An out-of-range axis is reset to 1, not clamped to
                                             // the nearest valid value.
-                                            if (tempInt < 1 || tempInt > 2)
+                                            if (tempInt < CPen.AXIS_NUM_1 || tempInt > CPen.AXIS_NUM_2)
                                             {
-                                                tempInt = 1;
+                                                tempInt = CPen.AXIS_NUM_1;
                                             }
                                             pen[i].AxisNum = tempInt;
                                             break;
                                         case "IsDisplayEnable":
-                                            bool.TryParse(childNode.InnerText, out GraphEnable);
-                                            pen[i].IsDisplayEnable = GraphEnable;
+                                            bool.TryParse(childNode.InnerText, out flagValue);
+                                            pen[i].IsDisplayEnable = flagValue;
                                             break;
                                         case "IsAutoColor":
-                                            bool.TryParse(childNode.InnerText, out GraphEnable);
-                                            pen[i].IsAutoColor = GraphEnable;
+                                            bool.TryParse(childNode.InnerText, out flagValue);
+                                            pen[i].IsAutoColor = flagValue;
                                             break;
                                     }
                                 }

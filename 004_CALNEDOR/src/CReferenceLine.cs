@@ -89,7 +89,7 @@ namespace CALNEDOR
 			dataRangeLine.LowHigh[CDataRange.INDEX1_HIGH][0]	= dataRangeSetting.LowHigh[CDataRange.INDEX1_HIGH][0];
 
 			//	前回の時刻
-			int indexZero	= 0;
+			int indexPrevious	= 0;
 
 			//	データを時刻順で整約し、隣り合う設定点の間を直線補間する。
 			for( int i = 0; i < dataRangeSetting.Count; i++ )
@@ -108,13 +108,13 @@ namespace CALNEDOR
 				dataRangeLine.LowHigh[CDataRange.INDEX1_HIGH][indexThis]	= dataRangeSetting.LowHigh[CDataRange.INDEX1_HIGH][i];
 
 				//	前回の設定点との間に空きがある場合のみ補間する。
-				if( 1 < indexThis - indexZero )
+				if( 1 < indexThis - indexPrevious )
 				{
-					LinearInterpolation( dataRangeLine, indexZero, indexThis );
+					LinearInterpolation( dataRangeLine, indexPrevious, indexThis );
 				}
 
 				//	前回の時刻
-				indexZero	= indexThis;
+				indexPrevious	= indexThis;
 			}
 
 			return( dataRangeLine );

@@ -62,7 +62,7 @@ namespace CALNEDOR
             // With no active child or a logger status other than 5, the previous result is
             // returned unchanged.
             if (ViewMainFrame.ActiveMdiChild == null ||
-                ViewMainFrame.Logger.Status != 5)
+                ViewMainFrame.Logger.Status != CLogger2.STATUS5_RESULT)
             {
                 return ResultData.DataBody;
             }
