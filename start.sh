@@ -5,9 +5,9 @@
 # program under Mono from its build folder, and stops the device stand-in when the program ends.
 set -e
 cd "$(dirname "$0")"
-dotnet build 004_CALNEDOR/CALNEDOR.csproj -nologo -v q
+dotnet build CALNEDOR/CALNEDOR.csproj -nologo -v q
 stubs/start-printer.sh >/dev/null || echo "start.sh: no printer (printing needs stubs/start-printer.sh as root)" >&2
 eval "$(stubs/start-device.sh | grep -E '^(LD_PRELOAD|PIDFILE)=')"
 trap 'kill $(cat "$PIDFILE") 2>/dev/null' EXIT
-cd 004_CALNEDOR/bin/Debug/net48
+cd CALNEDOR/bin/Debug/net48
 LD_PRELOAD=$LD_PRELOAD MONO_IOMAP=all mono CALNEDOR.exe

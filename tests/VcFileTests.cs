@@ -8,7 +8,7 @@ using Xunit;
 namespace CALNEDOR.Tests
 {
 	/// <summary>
-	/// The controller files the program ships (004_CALNEDOR/config/Controller and
+	/// The controller files the program ships (CALNEDOR/config/Controller and
 	/// Project/CALNEDOR/CALNEDOR.p03, copied beside the assembly) as CVcFileIo and CVC1.Setup read them.
 	/// </summary>
 	public class VcFileTests
