@@ -318,20 +318,14 @@ namespace CALNEDOR
         private string GetStringData(double data)
         {
             string strBuf;
-            // MaxValue and MinValue mark a difference with no value, and they are shown as "-"
-            // instead of a huge number. Exact equality works here because the sentinel is compared
-            // against itself, not against a computed value.
-            if (data == double.MaxValue)
+            // A difference with no value is shown as "-" instead of a huge number.
+            if (HasValue(data))
             {
-                strBuf = "-";
-            }
-            else if (data == double.MinValue)
-            {
-                strBuf = "-";
+                strBuf = data.ToString("f2");
             }
             else
             {
-                strBuf = data.ToString("f2");
+                strBuf = "-";
             }
             return strBuf;
         }
@@ -341,6 +335,8 @@ namespace CALNEDOR
         /// <returns>値があれば true</returns>
         private bool HasValue(double data)
         {
+            // MaxValue and MinValue mark a difference with no value. Exact equality works here
+            // because the sentinel is compared against itself, not against a computed value.
             return (data != double.MaxValue) && (data != double.MinValue);
         }
 
