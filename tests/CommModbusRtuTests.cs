@@ -78,6 +78,14 @@ namespace CALNEDOR.Tests
 				modbus.WriteData(REC_WAIT_SLEEP_MSEC);
 				Assert.Equal(CModbus1.RESULT_SUCCESS, modbus.Result);
 
+				// several registers one by one (FC06): 0021h (sensor ready) is read-only, 0022h is
+				// writable, so the first frame fails and the write is not reported as done
+				modbus.IsFunc10hEnable = false;
+				modbus.ValId = 0x0021;
+				modbus.DataLen = 2;
+				modbus.WriteData(REC_WAIT_SLEEP_MSEC);
+				Assert.Equal(CModbus1.RESULT_ITEM_NUM_ERR, modbus.Result);
+
 				Read(modbus, 0x02FE, 1);
 				Assert.Equal(7f, modbus.Val[0]);
 				Read(modbus, 0x0022, 6);

@@ -475,10 +475,14 @@ namespace P06Modbus1
 					{
 						// With 10h disabled, each register is sent as its own 06h frame: Val[0]
 						// and ValId are moved along one step at a time. Both are put back
-						// afterwards so the caller sees them unchanged. Only the last frame's
-						// Result survives.
+						// afterwards so the caller sees them unchanged. The first frame that
+						// fails ends the run, and its Result is the one reported.
 						Val[0] = Val[offset];
 						DataAccess(sleepTime, 0x06);
+						if (Result != RESULT1_RECEND)
+						{
+							break;
+						}
 						ValId++;
 					}
 					ValId = valIdTmp;
