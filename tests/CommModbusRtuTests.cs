@@ -94,6 +94,25 @@ namespace CALNEDOR.Tests
 			}
 		}
 
+		[Fact]
+		public void LoopBackTestEchoesEveryWord()
+		{
+			using (DeviceFixture device = DeviceFixture.StartSerial())
+			{
+				CCom1 com = new CCom1();
+				CModbus1 modbus = Open(device, com);
+				modbus.ValId = 0x0000;
+				modbus.DataLen = 2;
+				modbus.Val[0] = 0x1234;
+				modbus.Val[1] = 0xABCD;
+				modbus.LoopBackTest(REC_WAIT_SLEEP_MSEC);
+				com.Disconnect();
+
+				Assert.Equal(CModbus1.RESULT_SUCCESS, modbus.Result);
+				Assert.Equal(new float[] { 0x1234, 0xABCD }, new float[] { modbus.Val[0], modbus.Val[1] });
+			}
+		}
+
 		[Theory]
 		[InlineData("silent", CModbus1.RESULT_TIME_OUT, "Reception timeout")]
 		[InlineData("exception:2", CModbus1.RESULT_ITEM_NUM_ERR, "Received exception code 2")]

@@ -687,10 +687,14 @@ namespace P06Modbus1
 											break;
 
 										case 0x06:
-										case 0x08:
 										case 0x10:
 											// アドレスは２バイト、Val（データ）は２バイトで合計６バイト
 											recLen = 6;
+											break;
+
+										case 0x08:
+											// サブコードは２バイト、データは送信したワード数の2バイト分、CRCは２バイト
+											recLen = DataLen * 2 + 4;
 											break;
 
 										default:
