@@ -237,6 +237,13 @@ namespace N01Report.Tests
             Assert.Equal("基板中央", loaded.ReflowFileXml.BaseSetting.ChannelTextList[2]);
             // The sampling time is read from the loaded project (GA07).
             Assert.Equal(2.0, loaded.NwsSamplingTime);
+
+            // An item Id that the group does not have fails the read.
+            System.Xml.XmlDocument xmlDocument = new System.Xml.XmlDocument();
+            xmlDocument.Load(path);
+            System.Xml.XmlElement item = (System.Xml.XmlElement)xmlDocument.SelectSingleNode("ReportFile/GeneralItem/ItemGroup/MeasureInformationGA/Group/Item");
+            item.SetAttribute("Id", "GA99");
+            Assert.False(CItemTool.GetItemFromNode(item.ParentNode.ParentNode, loadedXml.ItemGroupList.MeasureInformationGA));
         }
 
         /// <summary>

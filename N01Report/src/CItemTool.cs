@@ -341,7 +341,8 @@ namespace N01Report
 
         /// <summary>
         /// Fills existing groups and items from XML; it does not create any. It stops at the first
-        /// item whose name or setting flag disagrees, and returns false in that case.
+        /// item whose Id is unknown or whose name or setting flag disagrees, and returns false in
+        /// that case.
         /// </summary>
         public static bool GetItemFromNode(XmlNode node2, List<CNwsReport.CItemGroup> itemGroupList)
         {
@@ -387,7 +388,8 @@ namespace N01Report
 
         /// <summary>
         /// Looks the item up by its Id attribute, then applies NameAndText, Attribute and Data in
-        /// document order. A false flag stops any later children from being read.
+        /// document order. An Id that no item has, or a false flag, stops any later children from
+        /// being read.
         /// </summary>
         private static bool GetIndividualItem(XmlElement node4, CNwsReport.CItem[] itemArray)
         {
@@ -395,6 +397,10 @@ namespace N01Report
             int number;
             bool flagValue;
             CNwsReport.CItem item = GetItemFromItemArray(node4.GetAttribute("Id"), itemArray);
+            if (item == null)
+            {
+                return false;
+            }
             foreach (XmlElement element3 in node4.ChildNodes)
             {
                 string[] strArray;
